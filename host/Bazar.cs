@@ -1,0 +1,8 @@
+// Scene stand-in, to be filled.
+namespace Host
+{
+	public static class Bazar
+	{
+		public static void Build() { }
+	}
+}
