@@ -12,6 +12,8 @@ namespace Host
 			Engine.RegisterScene("Level Menu", LevelMenu.Build);
 			Engine.RegisterScene("Whack The Mole", WhackTheMole.Build);
 			Engine.RegisterScene("Storyline", Storyline.Build);
+			Prefabs.Register();
+			Special.Register();
 		}
 	}
 }
