@@ -964,7 +964,7 @@ public class oClick : MonoBehaviour
                     else if (hit.collider.gameObject.name == "Tool2")
                     {
                         Scene scene2 = SceneManager.GetActiveScene();
-                        if (scene2.name == "Level Menu" && PlayerPrefs.GetInt("Tool2", 0) < 2)
+                        if (scene2.name == "Level Menu" && PlayerPrefs.GetFloat("Tool2", 0) < 2)
                         {
                             BotaoCarregado = hit.collider.gameObject;
                             BotaoCarregado.GetComponent<Animation>().Play("Press");
