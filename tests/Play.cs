@@ -56,16 +56,25 @@ namespace Tests
 			if (!ErrorsExpected) Assert.Empty(Engine.Errors);
 		}
 
-		// Each test is a new launch: statics go back to their initial values.
+		// Each test is a new launch: statics go back to their initial values. A type initializer
+		// runs once a process (invoking it again does nothing), so a static it filled with an
+		// object (oClick.ListaEcrans) gets a new one of that type.
+		static Dictionary<FieldInfo, Type> statics;
+
 		static void ResetStatics()
 		{
-			foreach (var type in typeof(oClick).Assembly.GetTypes())
+			if (statics == null)
 			{
-				if (type.ContainsGenericParameters) continue;
-				foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-				if (type.TypeInitializer != null) type.TypeInitializer.Invoke(null, null);
+				statics = new Dictionary<FieldInfo, Type>();
+				foreach (var type in typeof(oClick).Assembly.GetTypes())
+				{
+					if (type.ContainsGenericParameters) continue;
+					foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+						if (!f.IsLiteral && !f.IsInitOnly) statics[f] = f.FieldType.IsValueType ? null : f.GetValue(null)?.GetType();
+				}
 			}
+			foreach (var (f, made) in statics)
+				f.SetValue(null, made != null ? Activator.CreateInstance(made) : f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
 		}
 	}
 }
