@@ -57,24 +57,28 @@ namespace Tests
 		}
 
 		// Each test is a new launch: statics go back to their initial values. A type initializer
-		// runs once a process (invoking it again does nothing), so a static it filled with an
-		// object (oClick.ListaEcrans) gets a new one of that type.
-		static Dictionary<FieldInfo, Type> statics;
+		// runs once a process, so the first call keeps each static's initial value (a new object
+		// of its type for a mutable one such as oClick.ListaEcrans).
+		static Dictionary<FieldInfo, object> statics;
 
 		static void ResetStatics()
 		{
 			if (statics == null)
 			{
-				statics = new Dictionary<FieldInfo, Type>();
+				statics = new Dictionary<FieldInfo, object>();
 				foreach (var type in typeof(oClick).Assembly.GetTypes())
 				{
 					if (type.ContainsGenericParameters) continue;
 					foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-						if (!f.IsLiteral && !f.IsInitOnly) statics[f] = f.FieldType.IsValueType ? null : f.GetValue(null)?.GetType();
+					{
+						if (f.IsLiteral || f.IsInitOnly) continue;
+						object value = f.GetValue(null);
+						statics[f] = value == null || value is string || f.FieldType.IsValueType ? value : value.GetType();
+					}
 				}
 			}
-			foreach (var (f, made) in statics)
-				f.SetValue(null, made != null ? Activator.CreateInstance(made) : f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+			foreach (var (f, initial) in statics)
+				f.SetValue(null, initial is Type && f.FieldType != typeof(Type) ? Activator.CreateInstance((Type)initial) : initial);
 		}
 	}
 }
