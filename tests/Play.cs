@@ -56,15 +56,29 @@ namespace Tests
 			if (!ErrorsExpected) Assert.Empty(Engine.Errors);
 		}
 
-		// Each test is a new launch: statics go back to their initial values.
+		// The statics as their initialisers left them; reading them first runs the initialisers.
+		static Dictionary<FieldInfo, object> initial;
+
+		// Each test is a new launch: statics go back to their initial values (a new, empty object
+		// where the initialiser made one, such as oClick.ListaEcrans). An initialiser runs only
+		// once a process, even when invoked again through reflection.
 		static void ResetStatics()
 		{
-			foreach (var type in typeof(oClick).Assembly.GetTypes())
+			if (initial == null)
 			{
-				if (type.ContainsGenericParameters) continue;
-				foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-					if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-				if (type.TypeInitializer != null) type.TypeInitializer.Invoke(null, null);
+				initial = new Dictionary<FieldInfo, object>();
+				foreach (var type in typeof(oClick).Assembly.GetTypes())
+				{
+					if (type.ContainsGenericParameters) continue;
+					foreach (var f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+						if (!f.IsLiteral && !f.IsInitOnly) initial[f] = f.GetValue(null);
+				}
+			}
+			foreach (var pair in initial)
+			{
+				object value = pair.Value;
+				if (value != null && !(value is string) && !value.GetType().IsValueType) value = Activator.CreateInstance(value.GetType(), true);
+				pair.Key.SetValue(null, value);
 			}
 		}
 	}
