@@ -252,7 +252,8 @@ namespace Tests
 			{
 				play.Do("wait 5", "tap Tool2", "wait 2");
 				Assert.Equal("Bazar", play.Scene);
-				Assert.Equal(3, MiniFakeLoading.GOTONEXTSCENE);
+				Assert.Equal(3, Click.Scening);
+				Assert.True(GameObject.Find("Tool1BUY").activeInHierarchy);
 			}
 		}
 	}
