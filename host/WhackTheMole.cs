@@ -50,7 +50,7 @@ namespace Host
 			hud.Score = Text("Score", Obj("ScorePanel", hudGo), "0");
 			hud.Level = Text("Level", hudGo);
 			hud.PauseMenu = PauseMenu();
-			hud.OverMenu = Engine.Prefab(() => Obj("GameOver")); // until the menu branch's GameOver.Prefab() is merged
+			hud.OverMenu = GameOver.Prefab();
 
 			// HUDS: oClick with the hammer (layer 9) and net (layer 10) buttons, the tool slots
 			// (layer 12), Pause and Sound (layer 13).
