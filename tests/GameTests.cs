@@ -65,8 +65,10 @@ namespace Tests
 		[Fact]
 		public void J13_CountdownThenHammeredMolesAndNettedBananasScoreUntilTheClockRunsOut()
 		{
-			using (var play = Level(1, 0, ("CurrentLevelToPass", 1), ("TotalBananas", 5)))
+			using (var play = new Play(("CurrentLevelToPass", 1), ("TotalBananas", 5)))
 			{
+				play.Do("wait 4", "tap 1", "wait 0.1", "tap Nexttry", "wait 0.1");
+				Assert.Equal(1f, LevelManager.CurrentLevelPlaying);
 				play.Do("tap TutorialLeft(Clone)", "tap TutorialLeft(Clone)", "wait 0.1");
 				float clock = HUDManager.GameTime;
 				play.Do("wait 3");
