@@ -65,7 +65,7 @@ namespace Host
 		/// Animacao on its own object, with the collider oClick taps (layer 8), the sound, the
 		/// animator states it plays, the floating scores and the hit effects.
 		/// </summary>
-		static GameObject Creature(GameObject go, float width)
+		internal static GameObject Creature(GameObject go, float width)
 		{
 			go.Collider(8, width, 1);
 			go.Add<AudioSource>();
@@ -105,7 +105,7 @@ namespace Host
 			});
 		}
 
-		static GameObject Effect(string name, float seconds)
+		internal static GameObject Effect(string name, float seconds)
 		{
 			var go = Obj(name);
 			go.Add<TimedSuicide>().m_Time = seconds;

@@ -165,14 +165,20 @@ namespace UnityEngine
 		public bool IsName(string name) { return state == name; }
 	}
 
-	/// <summary>States by name, each a clip; the first is the default state.</summary>
+	/// <summary>
+	/// States by name, each a clip; the first is the default state. A state given an exit (the
+	/// controller's transition) goes on to that state when its clip ends; others stay.
+	/// </summary>
 	public class Animator : Behaviour, IClipPlayer
 	{
 		public List<AnimationClip> states = new List<AnimationClip>();
+		public List<string> exits = new List<string>();
 		[System.NonSerialized] string current;
 		[System.NonSerialized] AnimationState run;
 
 		public void AddState(AnimationClip clip) { states.Add(clip); }
+
+		public void AddExit(string from, string to) { exits.Add(from); exits.Add(to); }
 
 		public void Play(string stateName)
 		{
@@ -205,6 +211,8 @@ namespace UnityEngine
 			if (run == null || !run.playing) return;
 			var state = run;
 			state.Advance(dt, gameObject, () => run == state);
+			for (int i = 0; i + 1 < exits.Count; i += 2)
+				if (run == state && !state.playing && exits[i] == state.name) { Play(exits[i + 1]); break; }
 		}
 	}
 
