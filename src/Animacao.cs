@@ -864,7 +864,7 @@ public class Animacao : MonoBehaviour
 					}
 
 					//SE N VOU DISPARAR UM RAIO, CRIO A BANANA P/ DISPARAR NOVO 
-					if (LevelManager.CurrentLevelPlaying != 30 || GameEngine.Buracos [Posicao] != 8) {
+					if (LevelManager.CurrentLevelPlaying == 30 || GameEngine.Buracos [Posicao] != 8) {
 						GameObject.Find ("GameEngine").GetComponent<GameEngine> ().CreateLightningBanana = true;
 						GameObject.Find ("GameEngine").GetComponent<GameEngine> ().CriaMoleOrBanana ();
 					}
