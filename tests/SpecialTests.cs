@@ -376,8 +376,8 @@ namespace Tests
 					if (Count("Boss2 Water Ripple(Clone)") == ripples) continue;
 					var at = boss.transform.position;
 					int k = Enumerable.Range(0, 18).First(i => Mathf.Abs(-6 + (3 * i) % 15 + 3 * (i / 15) - at.x) < 0.01f && Mathf.Abs(1.7f - 1.8f * (i / 5) - at.y) < 0.01f);
-					Assert.NotNull((object)before[k]);
-					Assert.True(before[k] == null); // destroyed
+					Assert.False(ReferenceEquals(before[k], null)); // a creature was there,
+					Assert.True(before[k] == null);                // now destroyed
 					Assert.Equal(0, GameEngine.Buracos[k]);
 					eaten++;
 				}
