@@ -75,7 +75,7 @@ namespace Host
 			mob.NoHit = Sound("NoHit");
 			mob.NetHit = Sound("NetHit");
 			mob.HammerHit = Sound("HammerHit");
-			mob.ScoreHUD = ScoreHud();
+			mob.ScoreHUD = Engine.Prefab(() => Label("ScoreHUD", "Points", 1));
 			mob.BananaScoreHUD = Engine.Prefab(() =>
 			{
 				var plus = Obj("BananaScoreHUD");
@@ -92,17 +92,17 @@ namespace Host
 			return go;
 		}
 
-		/// <summary>The floating "+100": MiniTextMesh (its outline copies share the one text) and the clip ending in DestroyMe.</summary>
-		static GameObject ScoreHud()
+		/// <summary>
+		/// A floating label ("+100", "+:10"): MiniTextMesh (its outline copies share the one text)
+		/// and the clip ending in DestroyMe.
+		/// </summary>
+		internal static GameObject Label(string name, string text, float seconds)
 		{
-			return Engine.Prefab(() =>
-			{
-				var root = Obj("ScoreHUD");
-				var mesh = root.Add<MiniTextMesh>();
-				mesh.DamageHUD = mesh.DamageHUD2 = mesh.DamageHUD3 = mesh.DamageHUD4 = mesh.DamageHUD5 = Text("Points", root);
-				root.Anim(Clip("ScoreUp", 1, 1f, "DestroyMe"));
-				return root;
-			});
+			var root = Obj(name);
+			var mesh = root.Add<MiniTextMesh>();
+			mesh.DamageHUD = mesh.DamageHUD2 = mesh.DamageHUD3 = mesh.DamageHUD4 = mesh.DamageHUD5 = Text(text, root);
+			root.Anim(Clip(name + "Up", seconds, seconds, "DestroyMe"));
+			return root;
 		}
 
 		internal static GameObject Effect(string name, float seconds)

@@ -14,7 +14,7 @@ namespace Host
 			Engine.RegisterResource("Other Stuff/Boss2", Boss2);
 			Engine.RegisterResource("Other Stuff/SmallRock", () => Rock("SmallRock", "SSmallRock", 1, 1));
 			Engine.RegisterResource("Other Stuff/BigRock", () => Rock("BigRock", "BBigRock", 5, 3));
-			Engine.RegisterResource("Other Stuff/MoreTimeHud", MoreTimeHud);
+			Engine.RegisterResource("Other Stuff/MoreTimeHud", () => Prefabs.Label("MoreTimeHud", "MoreTime", 1.5f));
 			Engine.RegisterResource("Other Stuff/TRONCOS", () =>
 			{
 				var logs = Obj("TRONCOS", null, 0, -4.2f, 4);
@@ -91,16 +91,6 @@ namespace Host
 				landed.GetComponent<BoxCollider2D>().size = new Vector2(width, height);
 				return landed;
 			});
-			return root;
-		}
-
-		/// <summary>The "+:10" label: MiniTextMesh and the clip ending in DestroyMe.</summary>
-		static GameObject MoreTimeHud()
-		{
-			var root = Obj("MoreTimeHud");
-			var mesh = root.Add<MiniTextMesh>();
-			mesh.DamageHUD = mesh.DamageHUD2 = mesh.DamageHUD3 = mesh.DamageHUD4 = mesh.DamageHUD5 = Text("MoreTime", root);
-			root.Anim(Clip("MoreTime", 1.5f, 1.5f, "DestroyMe"));
 			return root;
 		}
 
