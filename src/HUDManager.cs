@@ -686,10 +686,10 @@ public class HUDManager : MonoBehaviour
 
 		if (PlayerPrefs.GetInt("HammerEx", 1000) > 0)                   //Hammer quantity > 0
 		{
-			// Maps the stored stock of 0 to 1000 onto a bar height of 0 to 50, e.g. 1000 gives 50
-			// and 500 gives 25. The integer division floors values below 20 to 0, so the empty-bar
-			// branch below runs for them too.
-			HammerAmount = PlayerPrefs.GetInt("HammerEx", 1000) * 50 / 1000;            //Calculates the height of the bar
+			// Maps the stored stock of 1 to 1000 onto a bar height of 1 to 50, e.g. 1000 gives 50
+			// and 500 gives 25. A stock below 20 keeps a height of 1, so the empty-bar branch below
+			// runs only for a worn-out hammer.
+			HammerAmount = Mathf.Max(1, PlayerPrefs.GetInt("HammerEx", 1000) * 50 / 1000);            //Calculates the height of the bar
 			HammerExhaustionHUD.transform.localScale = new Vector3(4, HammerAmount, 1); //Bar height update
 			HammerExhaustionHUD.color = new Color32(250, 200, 25, 255);                 //Bar color continues the golden one
 		}

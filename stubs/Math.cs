@@ -88,6 +88,7 @@ namespace UnityEngine
 	{
 		public static float Abs(float f) { return System.Math.Abs(f); }
 		public static float Floor(float f) { return (float)System.Math.Floor(f); }
+		public static int Max(int a, int b) { return a > b ? a : b; }
 		public static float Min(float a, float b) { return a < b ? a : b; }
 		public static float Sign(float f) { return f >= 0 ? 1 : -1; }
 	}

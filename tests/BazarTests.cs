@@ -192,6 +192,13 @@ namespace Tests
 				Assert.False(Shown("ExButton"));
 				Assert.Contains("analytics: Hammer Heal {Method: Time Heal}", play.Printed);
 			}
+			// A few uses left after an earlier heal (HammerRecover 0): worn, not exhausted.
+			using (var play = Bazar(SavedAt(DateTime.Now, ("CurrentLevelToPass", 3), ("HammerEx", 10), ("HammerRecover", 0f))))
+			{
+				play.Do("wait 1");
+				Assert.Equal(10, PlayerPrefs.GetInt("HammerEx", 0));
+				Assert.DoesNotContain("analytics: Hammer Heal {Method: Time Heal}", play.Printed);
+			}
 		}
 
 		[Fact]
