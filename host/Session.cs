@@ -82,14 +82,11 @@ namespace Host
 
 		void Release(int finger) { if (phase[finger].HasValue) phase[finger] = TouchPhase.Ended; }
 
-		// The game reads Escape only while a finger is down: a still touch away from everything.
+		// The device's back key: Escape for one frame.
 		void Back()
 		{
-			bool held = phase[0].HasValue;
-			if (!held) { at[0] = new Vector2(-999, -999); phase[0] = TouchPhase.Stationary; }
 			Input.SetKeyDown(KeyCode.Escape, true);
 			Frame();
-			if (!held) phase[0] = null;
 		}
 
 		/// <summary>The centre of the collider of the active object so named.</summary>

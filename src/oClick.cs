@@ -293,10 +293,6 @@ public class oClick : MonoBehaviour
     /// </summary>
     void Update()
     {
-        // Everything below, including the Escape check, runs only in frames with at least one
-        // touch.
-        if(Input.touchCount > 0) //PC clicks in this same place
-        {
             if (Input.GetKeyDown(KeyCode.Escape))
             {
                 Scene scene = SceneManager.GetActiveScene();
@@ -474,6 +470,9 @@ public class oClick : MonoBehaviour
                 }
             }
 
+        // The touch passes below run only in frames with at least one touch.
+        if(Input.touchCount > 0) //PC clicks in this same place
+        {
             // Button presses are only armed from touch 0. Extra fingers never press UI buttons,
             // but they can still hit moles in the loop below.
             if (Input.GetTouch(0).phase == TouchPhase.Began)  //Forest - Did this first because the nets problems with Y pos when clicking first and then begin
