@@ -31,6 +31,9 @@ public class MiniSwipe : MonoBehaviour {
 						Press = true;
 						IMoved = false;
 						Change = false;
+						// A glide still running from a tap holds an absolute target in DragSide; a
+						// new drag starts from rest.
+						DragSide = 0;
 						DistanciaYInicio = thePosition.y;
 					}
 				} else {
@@ -38,7 +41,8 @@ public class MiniSwipe : MonoBehaviour {
 				}
 			} 
 
-			if (Input.GetTouch (0).phase == TouchPhase.Moved) {
+			// Only a touch that began on the map layer drags it.
+			if (Press && Input.GetTouch (0).phase == TouchPhase.Moved) {
 
                 Vector3 thePosition = Camera.main.ScreenToWorldPoint (new Vector3 (Input.GetTouch (0).position.x, Input.GetTouch (0).position.y, -20));
 

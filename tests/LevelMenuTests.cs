@@ -48,6 +48,8 @@ namespace Tests
 				play.Do("tap Map", "wait 2");
 				Assert.Equal(-3.21f, MapY, 3);
 				Assert.Null(GameObject.Find("GameOver(Clone)"));
+				play.Do("press Options", "move Map", "release", "wait 3"); // began off the map layer
+				Assert.Equal(-3.21f, MapY, 3);
 			}
 		}
 
