@@ -91,6 +91,8 @@ public class MiniSmallRock : MonoBehaviour {
                 Anim.Posicao = i;
                 Anim.TimerRecuperaBuraco = TimerRecuperaBuraco;
                 Anim.Timer = Timer;
+                // The hole slot that held this falling rock now holds the landed one.
+                GameEngine.BuracosMobs[i] = Instanciada;
 
                 // A big rock blocks a 2 by 2 block of holes, with -5 set on each: i 0 covers 0, 1,
                 // 5 and 6, and i 3 covers 3, 4, 8 and 9. Any other i blocks no holes.
@@ -106,12 +108,12 @@ public class MiniSmallRock : MonoBehaviour {
                         GameEngine.Buracos[5] = -5;
                         GameEngine.Buracos[6] = -5;
 
-                        // The slots are given this object, which is destroyed below.
-                        GameEngine.BuracosMobs[0] = this.gameObject;
-                        GameEngine.BuracosMobs[1] = this.gameObject;
+                        // The slots are given the landed rock; this falling one is destroyed below.
+                        GameEngine.BuracosMobs[0] = Instanciada;
+                        GameEngine.BuracosMobs[1] = Instanciada;
 
-                        GameEngine.BuracosMobs[5] = this.gameObject;
-                        GameEngine.BuracosMobs[6] = this.gameObject;
+                        GameEngine.BuracosMobs[5] = Instanciada;
+                        GameEngine.BuracosMobs[6] = Instanciada;
 
                     }
                     else if (i == 3)
@@ -123,11 +125,11 @@ public class MiniSmallRock : MonoBehaviour {
                         GameEngine.Buracos[8] = -5;
                         GameEngine.Buracos[9] = -5;
 
-                        GameEngine.BuracosMobs[3] = this.gameObject;
-                        GameEngine.BuracosMobs[4] = this.gameObject;
+                        GameEngine.BuracosMobs[3] = Instanciada;
+                        GameEngine.BuracosMobs[4] = Instanciada;
 
-                        GameEngine.BuracosMobs[8] = this.gameObject;
-                        GameEngine.BuracosMobs[9] = this.gameObject;
+                        GameEngine.BuracosMobs[8] = Instanciada;
+                        GameEngine.BuracosMobs[9] = Instanciada;
 
                     }
 

@@ -286,6 +286,7 @@ namespace Tests
 				Assert.NotNull(GameObject.Find("SmallRock(Clone)"));
 				var rock = WaitUp(play, "SSmallRock(Clone)");
 				Assert.Equal(-4, GameEngine.Buracos[rock.Posicao]);
+				Assert.Same(rock.gameObject, GameEngine.BuracosMobs[rock.Posicao]); // the landed rock, not the falling one
 				Assert.Equal(-10, Hit(play, "SSmallRock(Clone)", false)); // the net only costs points
 				clock = HUDManager.GameTime;
 				Assert.Equal(new[] { 10, 20, 30, 40, 100 }, Break(play, "SSmallRock(Clone)"));
@@ -295,6 +296,8 @@ namespace Tests
 				play.Do("wait 0.2");
 				Assert.Equal(5, engine.LaughCount);
 				Assert.Equal("BigLaugh", State(boss));
+				var boulder = WaitUp(play, "BBigRock(Clone)");
+				Assert.All(new[] { 0, 1, 5, 6 }, i => Assert.Same(boulder.gameObject, GameEngine.BuracosMobs[i]));
 				Assert.Equal(new[] { 10, 20, 30, 40, 50, 60, 70, 80, 90, 100 }, Break(play, "BBigRock(Clone)"));
 				Assert.Equal(6, engine.LaughCount);
 				Assert.Equal(new Color(1, 1, 1, 1), engine.Boss1ProgressIndicator[0].GetComponent<SpriteRenderer>().color);
