@@ -22,6 +22,9 @@ public class TimedSuicide : MonoBehaviour
 
     void Die()
     {
+        // An object given a death prefab leaves it where it was.
+        if (m_InstanciateOnDeath != null)
+            Instantiate(m_InstanciateOnDeath, transform.position, Quaternion.identity);
         Destroy(gameObject);
     }
 

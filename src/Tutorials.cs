@@ -320,7 +320,7 @@ public class Tutorials : MonoBehaviour
                     TutorialFinished = true;
                 }
             }
-            else if (LevelManager.CurrentLevelPlaying == 15)
+            else if (LevelManager.CurrentLevelPlaying == 15 && LevelManager.InGemorCrystalMode == 0)
             {
                 TutorialFinished = false;
                 GameObject Go = Instantiate(CrystalMessage);
