@@ -370,9 +370,10 @@ public class MenuGrande : MonoBehaviour {
     {
         if (LevelManager.InGemorCrystalMode == 0 && DisableScript == false)
         {
-            // The counter advances only while it is at or below the final score. Once it passes,
-            // the else branch settles the result and sets DisableScript.
-            if (IncreasingScore >= 0 && IncreasingScore <= HUDManager.SCORE)
+            // The counter advances only once StartCounting has nudged it above zero, and while it
+            // is at or below the final score. Once it passes, the else branch settles the result
+            // and sets DisableScript. A score of 0 or less is settled by StartCounting alone.
+            if (IncreasingScore > 0 && IncreasingScore <= HUDManager.SCORE)
             {
                 // This scales with frame time, so the count-up takes the same time at any frame
                 // rate.

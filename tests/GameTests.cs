@@ -146,6 +146,14 @@ namespace Tests
 				play.Do("tap Hometry", "wait 0.1");
 				Assert.Equal("Level Menu", play.Scene);
 			}
+			// A score of 0 is one result too.
+			using (var play = Level(1, 0, ("CurrentLevelToPass", 5)))
+			{
+				play.Do("tap TutorialLeft(Clone)", "tap TutorialLeft(Clone)", "wait 3.6", "wait 26");
+				Assert.Equal(0, HUDManager.SCORE);
+				Assert.Contains("text Pontos: Score: 0", play.Look());
+				Assert.Equal(1, MenuGrande.TimesToAppearAdMob);
+			}
 		}
 
 		[Fact]
