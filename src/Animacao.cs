@@ -432,12 +432,13 @@ public class Animacao : MonoBehaviour
 						// recovery countdown.
 						PlayerPrefs.SetInt ("HammerEx", 0);
 						PlayerPrefs.SetFloat ("HammerRecover", 1800);
-						int RecDay = System.DateTime.Now.Day;
-						int RecMonth = System.DateTime.Now.Month;
-						int RecYear = System.DateTime.Now.Year;
-						int RecHour = System.DateTime.Now.Hour;
-						int RecMinutes = System.DateTime.Now.Minute;
-						int RecSeconds = System.DateTime.Now.Second;
+						System.DateTime RecNow = System.DateTime.Now;
+						int RecDay = RecNow.Day;
+						int RecMonth = RecNow.Month;
+						int RecYear = RecNow.Year;
+						int RecHour = RecNow.Hour;
+						int RecMinutes = RecNow.Minute;
+						int RecSeconds = RecNow.Second;
 						PlayerPrefs.SetInt ("RecoverDay", RecDay);
 						PlayerPrefs.SetInt ("RecoverMonth", RecMonth);
 						PlayerPrefs.SetInt ("RecoverYear", RecYear);

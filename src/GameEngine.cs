@@ -362,15 +362,15 @@ public class GameEngine : MonoBehaviour {
 
             if (PlayerPrefs.GetString("Language", "English") == "English")
             {
-                // The label shows 3000, but the first boss 2 milestone is nextpointsforboss2 =
-                // 2500 below. The label is rewritten after each milestone.
-                TheBossTimeToScore1.text = "Next: 3000";
-                TheBossTimeToScore2.text = "Next: 3000";
+                // The first boss 2 milestone is nextpointsforboss2 = 2500 below. The label is
+                // rewritten after each milestone.
+                TheBossTimeToScore1.text = "Next: 2500";
+                TheBossTimeToScore2.text = "Next: 2500";
             }
             else
             {
-                TheBossTimeToScore1.text = "Próximo: 3000";
-                TheBossTimeToScore2.text = "Próximo: 3000";
+                TheBossTimeToScore1.text = "Próximo: 2500";
+                TheBossTimeToScore2.text = "Próximo: 2500";
                 TheBossTimeToScore1.transform.localScale = new Vector3(0.037f, 0.037f, 1);
                 TheBossTimeToScore2.transform.localScale = new Vector3(0.037f, 0.037f, 1);
             }
@@ -1331,27 +1331,7 @@ public class GameEngine : MonoBehaviour {
                     }
                     BombTimers = 3;
                 }
-                else if (HUDManager.GameTime < 15 && BombTimers == 2)
-                {
-                    int value = Random.Range(10, 18); // estabelecer quandas bombas
-                    if (MiceTrickySound == null)
-                    {
-                        MiceTrickySound = Resources.Load("Sounds/MoleNetHit") as AudioClip;
-                    }
-                    TheHUDManager.gameObject.GetComponent<AudioSource>().PlayOneShot(MiceTrickySound);
-                    for (int i = 1; i <= value; i++)
-                    {
-                        float XX = Random.Range(-3.5f, 3.5f);
-                        float YY = Random.Range(-1.5f, 0.2f);
-                        int Angles = Random.Range(0, 360);
-
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles))) as GameObject;
-                        Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
-                        Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
-                    }
-                    BombTimers = 3;
-                }
-                else if (HUDManager.GameTime < 7 && BombTimers == 3)
+                else if (HUDManager.GameTime < 15 && BombTimers == 3)
                 {
                     int value = Random.Range(10, 18); // estabelecer quandas bombas
                     if (MiceTrickySound == null)
@@ -1370,6 +1350,26 @@ public class GameEngine : MonoBehaviour {
                         Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
                     BombTimers = 4;
+                }
+                else if (HUDManager.GameTime < 7 && BombTimers == 4)
+                {
+                    int value = Random.Range(10, 18); // estabelecer quandas bombas
+                    if (MiceTrickySound == null)
+                    {
+                        MiceTrickySound = Resources.Load("Sounds/MoleNetHit") as AudioClip;
+                    }
+                    TheHUDManager.gameObject.GetComponent<AudioSource>().PlayOneShot(MiceTrickySound);
+                    for (int i = 1; i <= value; i++)
+                    {
+                        float XX = Random.Range(-3.5f, 3.5f);
+                        float YY = Random.Range(-1.5f, 0.2f);
+                        int Angles = Random.Range(0, 360);
+
+                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles))) as GameObject;
+                        Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
+                        Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
+                    }
+                    BombTimers = 5;
                 }
             }
 
@@ -2371,7 +2371,7 @@ public class GameEngine : MonoBehaviour {
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity) as GameObject;
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
-                    Nratos += 1; //Nratos conta tudo os que estão fora
+                    Novos += 1;
                 }
             } //nivel 20 a 22
             else if (LevelManager.CurrentLevelPlaying <= 22)

@@ -648,14 +648,15 @@ public class HUDManager : MonoBehaviour
 
 	void MarkThisDay()                                                  //Save the date and time of recording for hammer exhaustion
 	{
-		// Each part is read from a separate DateTime.Now call and stored as six PlayerPrefs ints.
+		// Each part is taken from one reading of the clock and stored as six PlayerPrefs ints.
 		// HammerExhaust rebuilds the date from exactly these keys.
-		int recovercurrentday = System.DateTime.Now.Day;                //Day
-		int recovercurrentmonth = System.DateTime.Now.Month;            //Month
-		int recovercurrentyear = System.DateTime.Now.Year;              //Year
-		int recovercurrenthour = System.DateTime.Now.Hour;              //Hour
-		int recovercurrentminute = System.DateTime.Now.Minute;          //Minute
-		int recovercurrentsecond = System.DateTime.Now.Second;          //Second
+		System.DateTime now = System.DateTime.Now;
+		int recovercurrentday = now.Day;                //Day
+		int recovercurrentmonth = now.Month;            //Month
+		int recovercurrentyear = now.Year;              //Year
+		int recovercurrenthour = now.Hour;              //Hour
+		int recovercurrentminute = now.Minute;          //Minute
+		int recovercurrentsecond = now.Second;          //Second
 		PlayerPrefs.SetInt("RecoverDay", recovercurrentday);            //Stores day on pref
 		PlayerPrefs.SetInt("RecoverMonth", recovercurrentmonth);        //Stores month on pref
 		PlayerPrefs.SetInt("RecoverYear", recovercurrentyear);          //Stores year on pref
@@ -709,7 +710,8 @@ public class HUDManager : MonoBehaviour
 			// With no stored value the rest period starts at 1800 seconds.
 			TimeToRecover = PlayerPrefs.GetFloat("HammerRecover", 1800);    //Recovers time left
 			System.DateTime recover = new System.DateTime(recovercurrentyear, recovercurrentmonth, recovercurrentday, recovercurrenthour, recovercurrentminute, recovercurrentsecond);     //Creates a date of the last recording
-			System.DateTime current = new System.DateTime(System.DateTime.Now.Year, System.DateTime.Now.Month, System.DateTime.Now.Day, System.DateTime.Now.Hour, System.DateTime.Now.Minute, System.DateTime.Now.Second);       //Creates a date of the current time
+			System.DateTime now = System.DateTime.Now;
+			System.DateTime current = new System.DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, now.Second);       //Creates a date of the current time
 			// Both dates come from local time, so changing the device clock changes this gap.
 			System.TimeSpan diference = (current - recover);                                                                                         //Calculates difference between time this extension was opened from the last one
 			// TimeToRecover is truncated to whole seconds before the compare, so 59.9 s left

@@ -56,16 +56,16 @@ public class MiniAnalyticsLeavers : MonoBehaviour {
 				});
 
 		}else if(SceneManager.GetActiveScene().name == "Whack The Mole") {
-			// An int is compared with 0.5f here, and an int never equals 0.5, so this branch can
-			// never be taken.
-			if(PlayerPrefs.GetInt("CurrentLevelToPass", 0) == 0){
+			// The two lessons are levels 0 and 0.5; both are played before CurrentLevelToPass
+			// leaves 0, so the level being played tells them apart.
+			if(LevelManager.CurrentLevelPlaying == 0){
 
 				Analytics.CustomEvent("Leavers", new Dictionary<string, object>
 					{
 						{"LevelLeavers", ("Tutorial 1")},
 					});
 				
-			}else if(PlayerPrefs.GetInt("CurrentLevelToPass", 0) == 0.5f){
+			}else if(LevelManager.CurrentLevelPlaying == 0.5f){
 
 				Analytics.CustomEvent("Leavers", new Dictionary<string, object>
 				{

@@ -53,7 +53,9 @@ public class MiniBoss2 : MonoBehaviour {
 				
 				GameEngine.BuracosMobs[ TheTarget_i ] = null;
 				GameEngine.Buracos[ TheTarget_i ] = 0;
-				// One second pause after eating before picking the next target.
+				// One second pause after eating before picking the next target; with no target,
+				// Update waits.
+				TheTarget_i = -1;
 				Invoke("DoNextTarget", 1f);
 				
 			} else {

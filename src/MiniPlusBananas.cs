@@ -42,8 +42,6 @@ public class MiniPlusBananas : MonoBehaviour {
 	void Update () {
         if (TimeToBegin <= 0f)
         {
-            // A Plusbananasvalue of 0 goes straight to the final branch, and 0/0 there gives NaN
-            // alpha.
             if (counter < Plusbananasvalue)
             {
                 textbananas.text = "" + (int)(CurrentBananas + counter);
@@ -62,8 +60,9 @@ public class MiniPlusBananas : MonoBehaviour {
                 textbananas2.text = "" + (int)(CurrentBananas + counter);
                 plustextbananas.text = "" + (int)(Plusbananasvalue - counter);
                 plustextbananas2.text = "" + (int)(Plusbananasvalue - counter);
-                plustextbananas.color = new Color(0f, 0f, 0f, 1f - (counter / Plusbananasvalue));
-                plustextbananas2.color = new Color(0f, 1f, 0f, 1f - (counter / Plusbananasvalue));
+                // Fully faded, also when Plusbananasvalue is 0.
+                plustextbananas.color = new Color(0f, 0f, 0f, 0f);
+                plustextbananas2.color = new Color(0f, 1f, 0f, 0f);
                 // Disabling stops Update, and a later OnEnable re-arms the delay.
                 this.enabled = false;
             }

@@ -44,7 +44,7 @@ public class MiniWalkingMinions : MonoBehaviour {
 		Directionanim.enabled = true;
 		Directionanim.Play ("RightLeft");
 		// Left reuses the right-walking clip, mirrored by flipping the x scale.
-		Directionanim.gameObject.transform.localScale = new Vector3 (-Directionanim.gameObject.transform.localScale.x, Directionanim.gameObject.transform.localScale.y, Directionanim.gameObject.transform.localScale.z);
+		Directionanim.gameObject.transform.localScale = new Vector3 (-Mathf.Abs(Directionanim.gameObject.transform.localScale.x), Directionanim.gameObject.transform.localScale.y, Directionanim.gameObject.transform.localScale.z);
 	}
 	public void RunRight () {
 		Directionanim.enabled = true;

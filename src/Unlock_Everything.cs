@@ -31,14 +31,14 @@ public class Unlock_Everything : MonoBehaviour {
 		PlayerPrefs.SetFloat ("HammerRecover", 0);
 		PlayerPrefs.SetInt ("BlackSmithTutorial", 1);
 
-		// Every field reads DateTime.Now separately, so a second rolling over between the reads
-		// can mix two instants.
-		int RecoverDay = System.DateTime.Now.Day;
-		int RecoverMonth = System.DateTime.Now.Month;
-		int RecoverYear = System.DateTime.Now.Year;
-		int RecoverHour = System.DateTime.Now.Hour;
-		int RecoverMinutes = System.DateTime.Now.Minute;
-		int RecoverSeconds = System.DateTime.Now.Second;
+		// Every field comes from one reading of the clock, so they all tell the same instant.
+		System.DateTime Now = System.DateTime.Now;
+		int RecoverDay = Now.Day;
+		int RecoverMonth = Now.Month;
+		int RecoverYear = Now.Year;
+		int RecoverHour = Now.Hour;
+		int RecoverMinutes = Now.Minute;
+		int RecoverSeconds = Now.Second;
 
 		// Saves the current local time as the recovery timestamp.
 		PlayerPrefs.SetInt ("RecoverDay", RecoverDay);

@@ -168,7 +168,7 @@ public class VideoAds : MonoBehaviour {
 
     public void AdColonyCallAds() {
         ADCAdManager.AddOnAdAvailabilityChangeMethod(OnAvailabilityChange);
-        UpdateReadyTexture(AdColony.IsVideoAvailable(AdColonyappId));
+        UpdateReadyTexture(AdColony.IsVideoAvailable(zoneIdKey));
     }
 
     public void UpdateReadyTexture(bool availability) {
@@ -179,7 +179,7 @@ public class VideoAds : MonoBehaviour {
         }
 
     public void OnAvailabilityChange(bool availability, string zone){
-        if (AdColonyappId == zone)
+        if (zoneIdKey == zone)
             UpdateReadyTexture(availability);
     }
 

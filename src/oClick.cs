@@ -430,15 +430,19 @@ public class oClick : MonoBehaviour
                     Scene scene1 = SceneManager.GetActiveScene(); //works in ipad
                     if (scene1.name == "Level Menu")
                     {
-                        // On the level menu, Escape first closes an open overlay such as the
-                        // game-over panel. Only when no overlay is open does it go back to the
-                        // Bazar.
+                        // On the level menu, Escape first closes an open overlay: the level
+                        // card, the black-hole popup or the options, and gives the music back
+                        // its full volume as their Close button does. Only when no overlay is
+                        // open does it go back to the Bazar.
                         if (InOverMenu)
                         {
                             InOverMenu = false;
                             ListaEcrans.Clear();
 
                             Destroy(GameObject.Find("GameOver(Clone)"));
+                            Destroy(GameObject.Find("BlackHolePass(Clone)"));
+                            Destroy(GameObject.Find(OptionsMenuPrefab.name + "(Clone)"));
+                            TheHUDManager.GetComponent<AudioSource>().volume = 1;
                         }
                         else if (ListaEcrans.Count > 0 && ListaEcrans.Peek().ToString() == "Bazar" && !InOverMenu)
                         {
