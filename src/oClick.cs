@@ -1222,9 +1222,11 @@ public class oClick : MonoBehaviour
 
                                                     // The flag is set before ClicarCenas, so that the
                                                     // mob's own click logic can tell a storm hit from a
-                                                    // tap.
+                                                    // tap, and cleared after it, so a later tap on a mob
+                                                    // that survived the strike is a tap again.
                                                     animScript.LightningStormHit = true;
                                                     animScript.ClicarCenas(); //fazer o auto desaparecer do tipoBomba
+                                                    animScript.LightningStormHit = false;
 
                                                     sair++;
                                                 }
@@ -1242,6 +1244,7 @@ public class oClick : MonoBehaviour
 
                                                     animScript.LightningStormHit = true;
                                                     animScript.ClicarCenas(); //fazer o auto desaparecer do tipoBomba
+                                                    animScript.LightningStormHit = false;
 
                                                     sair++;
                                                 }

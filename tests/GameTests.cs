@@ -306,6 +306,16 @@ namespace Tests
 				Assert.Equal(2f, PlayerPrefs.GetFloat("Tool2"));
 				Assert.Equal(0, HUDManager.SCORE);
 			}
+			// One strike only chips a big mole; the net is still the wrong tool for it afterwards.
+			using (var play = Level(14, 0, ("CurrentLevelToPass", 26), ("ToolsDiscovered", 2), ("Tool2", 2f)))
+			{
+				play.Do("wait 3.6");
+				while (!Up("Big Mole(Clone)")) play.Do("wait 0.034");
+				play.Do("press HammerButton", "press2 NetButton", "wait 0.6", "release2", "release");
+				Assert.Equal(1, GameObject.Find("Big Mole(Clone)").GetComponent<Animacao>().Life);
+				play.Do("tap NetButton");
+				Assert.Equal(-800, Hit(play, "Big Mole(Clone)"));
+			}
 		}
 
 		[Fact]
