@@ -91,7 +91,7 @@ public class MiniSmallRock : MonoBehaviour {
                 Anim.Posicao = i;
                 Anim.TimerRecuperaBuraco = TimerRecuperaBuraco;
                 Anim.Timer = Timer;
-                // The hole slot that held this falling rock now holds the landed one.
+                // A small rock's hole slot, which held it while it fell, now holds the landed rock.
                 GameEngine.BuracosMobs[i] = Instanciada;
 
                 // A big rock blocks a 2 by 2 block of holes, with -5 set on each: i 0 covers 0, 1,

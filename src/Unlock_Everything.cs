@@ -32,13 +32,13 @@ public class Unlock_Everything : MonoBehaviour {
 		PlayerPrefs.SetInt ("BlackSmithTutorial", 1);
 
 		// Every field comes from one reading of the clock, so they all tell the same instant.
-		System.DateTime Now = System.DateTime.Now;
-		int RecoverDay = Now.Day;
-		int RecoverMonth = Now.Month;
-		int RecoverYear = Now.Year;
-		int RecoverHour = Now.Hour;
-		int RecoverMinutes = Now.Minute;
-		int RecoverSeconds = Now.Second;
+		System.DateTime RecoverNow = System.DateTime.Now;
+		int RecoverDay = RecoverNow.Day;
+		int RecoverMonth = RecoverNow.Month;
+		int RecoverYear = RecoverNow.Year;
+		int RecoverHour = RecoverNow.Hour;
+		int RecoverMinutes = RecoverNow.Minute;
+		int RecoverSeconds = RecoverNow.Second;
 
 		// Saves the current local time as the recovery timestamp.
 		PlayerPrefs.SetInt ("RecoverDay", RecoverDay);
