@@ -399,7 +399,7 @@ public class Animacao : MonoBehaviour
 			}
 		}
 
-		if (LightningNumberHits == 0 && Posicao != -5) { //N TENHO A BANANA ACTIVA (NA REGRA ORIGINAL ESSA CENA DA SO SE ELAS FOR CONTIGUAS)
+		if (LightningNumberHits == 0 && GameEngine.Buracos [Posicao] != -5) { //N TENHO A BANANA ACTIVA (NA REGRA ORIGINAL ESSA CENA DA SO SE ELAS FOR CONTIGUAS)
 			if (HammerInaHand) {
 
 				// In a storm hit the swing sprite is skipped, and only the impact effect appears.

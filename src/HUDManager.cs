@@ -151,7 +151,9 @@ public class HUDManager : MonoBehaviour
 				// never runs in this case.
 				Destroy(GameObject.Find("HUDS"));
 				Destroy(GameObject.Find("RestoreInApps"));
-				// Disabling the component also triggers OnDisable, which stamps the recovery time.
+				// Disabling the component also triggers OnDisable, which stamps the recovery time,
+				// so the time away is measured first.
+				HammerExhaust();
 				enabled = false;
 			}
 		}

@@ -22,6 +22,7 @@ public class MiniTimerAnim : MonoBehaviour {
 	}
 	void StopShake () {
 		anim.Stop ();
+		anim.enabled = false;
 	}
 
 	public void LoopWhite () {
