@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Tests
 {
-	// J3 first visit, J4 hub and back, J5 blacksmith, J6 ad heal, J7 salesman, J8 in-app, J9 options.
+	// The first visit, the hub and back, the blacksmith, the ad heal, the salesman, in-app, options.
 	public class BazarTests
 	{
 		// Saved progress starts in the Level Menu, whose Bazar button pushes "Level Menu" on the

@@ -6,8 +6,8 @@ using Xunit;
 
 namespace Tests
 {
-	// J13 play a level, J14 results, J15 pause, J16 time attack and challenge, J17 power-ups,
-	// J18 hammer wear, J19 the first tutorials and the challenge message.
+	// Playing a level, results, pause, time attack and challenge, power-ups, hammer wear, the first
+	// tutorials and the challenge message.
 	public class GameTests
 	{
 		/// <summary>A level as the Level Menu's Nexttry/Gemtry/Crystaltry starts it: the statics, then the scene.</summary>
@@ -63,7 +63,7 @@ namespace Tests
 		static int Interstitials(Play play) { return play.Printed.Count(l => l == "interstitial shown"); }
 
 		[Fact]
-		public void J13_CountdownThenHammeredMolesAndNettedBananasScoreUntilTheClockRunsOut()
+		public void CountdownThenHammeredMolesAndNettedBananasScoreUntilTheClockRunsOut()
 		{
 			using (var play = new Play(("CurrentLevelToPass", 1), ("TotalBananas", 5)))
 			{
@@ -115,7 +115,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J14_ResultsSaveTheBestScoreAndStarsNeverLowerProgressAndTheThirdShowsAnInterstitial()
+		public void ResultsSaveTheBestScoreAndStarsNeverLowerProgressAndTheThirdShowsAnInterstitial()
 		{
 			using (var play = Level(1, 0, ("CurrentLevelToPass", 5)))
 			{
@@ -157,7 +157,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J14_APassRaisesTheLevelToPassAndNextPlaysTheNextLevel()
+		public void APassRaisesTheLevelToPassAndNextPlaysTheNextLevel()
 		{
 			using (var play = Level(1, 0, ("CurrentLevelToPass", 1)))
 			{
@@ -175,7 +175,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J15_PauseFreezesTheLevelWithItsMenuAndAnAdUntilContinue()
+		public void PauseFreezesTheLevelWithItsMenuAndAnAdUntilContinue()
 		{
 			using (var play = Level(2, 0, ("CurrentLevelToPass", 3)))
 			{
@@ -215,7 +215,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J16_TimeAttackHalvesTheClockAndItsGemCountsOnce()
+		public void TimeAttackHalvesTheClockAndItsGemCountsOnce()
 		{
 			using (var play = Level(6, 1, ("CurrentLevelToPass", 7)))
 			{
@@ -237,7 +237,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J16_ChallengeSixFailsOnAHammeredBananaAndGivesTheCrystalAt4000()
+		public void ChallengeSixFailsOnAHammeredBananaAndGivesTheCrystalAt4000()
 		{
 			using (var play = Level(6, 2, ("CurrentLevelToPass", 7)))
 			{
@@ -261,7 +261,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J17_Tool1MakesEitherToolRightFor20SecondsAndSpendsOneFromTheStock()
+		public void Tool1MakesEitherToolRightFor20SecondsAndSpendsOneFromTheStock()
 		{
 			using (var play = Level(2, 0, ("CurrentLevelToPass", 3), ("ToolsDiscovered", 1), ("Tool1", 1)))
 			{
@@ -284,7 +284,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J17_HammerThenNetHeldCallsStrikesThatCostTool2()
+		public void HammerThenNetHeldCallsStrikesThatCostTool2()
 		{
 			var prefs = new (string, object)[] { ("CurrentLevelToPass", 25), ("ToolsDiscovered", 2), ("Tool2", 2f) };
 			using (var play = Level(2, 0, prefs))
@@ -319,7 +319,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J18_EachHammerHitWearsThreeAndABrokenHammerSendsRepeatToTheLevelMenu()
+		public void EachHammerHitWearsThreeAndABrokenHammerSendsRepeatToTheLevelMenu()
 		{
 			using (var play = Level(1, 0, ("CurrentLevelToPass", 2), ("HammerEx", 6)))
 			{
@@ -351,7 +351,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J19_TheFireHammerIntroLeadsToTheBananaLessonThenToLevelOne()
+		public void TheFireHammerIntroLeadsToTheBananaLessonThenToLevelOne()
 		{
 			using (var play = Level(0, 0))
 			{
@@ -386,7 +386,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J19_ChallengeModeWaitsOnItsMessageUntilATapOnLayer15()
+		public void ChallengeModeWaitsOnItsMessageUntilATapOnLayer15()
 		{
 			using (var play = Level(7, 2, ("CurrentLevelToPass", 8), ("Language", "Portuguese")))
 			{

@@ -3,7 +3,7 @@ using Xunit;
 
 namespace Tests
 {
-	// J1 launch, J2 sign-in and achievements, J24 analytics in the first scene, J25 save presets.
+	// Launch, sign-in and achievements, analytics in the first scene, the save presets.
 	public class LaunchTests
 	{
 		[Fact]

@@ -5,8 +5,8 @@ using Xunit;
 
 namespace Tests
 {
-	// J10 the map, J11 the level card, J12 the black-hole gates, J9 options and sound, J18 the
-	// hammer-down path from the Level Menu.
+	// The map, the level card, the black-hole gates, options and sound, the hammer-down path from
+	// the Level Menu.
 	public class LevelMenuTests
 	{
 		// A saved level array (PlayerPrefsX): the given values, then zeros up to 100.

@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Tests
 {
-	// J19 the later lessons, J20 the special creatures, J21 boss 1, J22 boss 2, J23 the storyline.
+	// The later lessons, the special creatures, boss 1, boss 2 and the storyline.
 	// Each level is reached as a player does: the Level Menu's tile, then Nexttry.
 	public class SpecialTests
 	{
@@ -58,10 +58,10 @@ namespace Tests
 
 		static string State(GameObject go) { return new[] { "Idle", "Laugh", "BigLaugh", "Throw", "Sleeping", "SHOCKED", "Idle Shadow" }.FirstOrDefault(s => go.GetComponent<Animator>().GetCurrentAnimatorStateInfo(0).IsName(s)); }
 
-		// ---- J19 ----
+		// ---- the later lessons ----
 
 		[Fact]
-		public void J19_TheLevel5LessonShowsOnTheFirstPassFromTheResultPanel()
+		public void TheLevel5LessonShowsOnTheFirstPassFromTheResultPanel()
 		{
 			using (var play = Level(5, ("CurrentLevelToPass", 5)))
 			{
@@ -92,7 +92,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J19_Levels9And20WaitOnTheirCreatureAndLockTheOtherTool()
+		public void Levels9And20WaitOnTheirCreatureAndLockTheOtherTool()
 		{
 			using (var play = Level(9, ("CurrentLevelToPass", 10)))
 			{
@@ -122,7 +122,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J19_Levels12And13TeachOnceAndLevel13GrantsTwoTool1()
+		public void Levels12And13TeachOnceAndLevel13GrantsTwoTool1()
 		{
 			using (var play = Level(12, ("CurrentLevelToPass", 14), ("BlackHolesPassed", 1), ("Language", "Portuguese")))
 			{
@@ -152,7 +152,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J19_Level25GrantsTool2AsAFloatAndItsStormMovesTheLesson()
+		public void Level25GrantsTool2AsAFloatAndItsStormMovesTheLesson()
 		{
 			using (var play = Level(25, ("CurrentLevelToPass", 26), ("BlackHolesPassed", 1), ("ToolsDiscovered", 1)))
 			{
@@ -179,10 +179,10 @@ namespace Tests
 			}
 		}
 
-		// ---- J20 ----
+		// ---- the special creatures ----
 
 		[Fact]
-		public void J20_BigMoleTripleBananaMinionAndRottenBananaScoreByTool()
+		public void BigMoleTripleBananaMinionAndRottenBananaScoreByTool()
 		{
 			using (var play = Level(14, ("CurrentLevelToPass", 15), ("BlackHolesPassed", 1), ("ToolsDiscovered", 1), ("Tool1", 1)))
 			{
@@ -213,7 +213,7 @@ namespace Tests
 		}
 	
 		[Fact]
-		public void J20_FastMoleHopsFakeMoleAndLightningBananaChainsItsHits()
+		public void FastMoleHopsFakeMoleAndLightningBananaChainsItsHits()
 		{
 			using (var play = Level(23, ("CurrentLevelToPass", 24), ("BlackHolesPassed", 1)))
 			{
@@ -248,7 +248,7 @@ namespace Tests
 			}
 		}
 	
-		// ---- J21 ----
+		// ---- boss 1 ----
 
 		/// <summary>Hammers the landed rock NAME until it breaks; gives the score changes.</summary>
 		static int[] Break(Play play, string name)
@@ -260,7 +260,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J21_Boss1MilestonesThrowRocksBouldersStartFiresAndTheWinPaysTheTimeLeft()
+		public void Boss1MilestonesThrowRocksBouldersStartFiresAndTheWinPaysTheTimeLeft()
 		{
 			using (var play = Level(15, ("CurrentLevelToPass", 16), ("BlackHolesPassed", 1)))
 			{
@@ -322,7 +322,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J21_Boss1FallsAsleepWhenTheClockRunsOutAndOnlyRepeatOrHomeRemain()
+		public void Boss1FallsAsleepWhenTheClockRunsOutAndOnlyRepeatOrHomeRemain()
 		{
 			using (var play = Level(15, ("CurrentLevelToPass", 16), ("BlackHolesPassed", 1)))
 			{
@@ -337,7 +337,7 @@ namespace Tests
 			}
 		}
 	
-		// ---- J22 ----
+		// ---- boss 2 ----
 
 		/// <summary>Nets the lightning bananas, then hammers a mole while another creature is up; gives the time the shock added.</summary>
 		static float Shock(Play play)
@@ -357,7 +357,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void J22_Boss2SwimsEatsMobsItsShocksAddTimeAndKnockDownPosts()
+		public void Boss2SwimsEatsMobsItsShocksAddTimeAndKnockDownPosts()
 		{
 			using (var play = Level(30, ("CurrentLevelToPass", 31), ("BlackHolesPassed", 2)))
 			{
@@ -427,10 +427,10 @@ namespace Tests
 			}
 		}
 	
-		// ---- J23 ----
+		// ---- the storyline ----
 
 		[Fact]
-		public void J23_Boss2sLastPostWinsAndNextPlaysTheStorylineIntoTheLevelMenu()
+		public void Boss2sLastPostWinsAndNextPlaysTheStorylineIntoTheLevelMenu()
 		{
 			using (var play = Level(30, ("CurrentLevelToPass", 31), ("BlackHolesPassed", 2), ("Language", "Portuguese")))
 			{
