@@ -68,7 +68,7 @@ public class Animacao : MonoBehaviour
 		if (GameEngine.Buracos [Posicao] == -5) { //BOMBA MEGA
 			// Nine weakening hits, then the tenth hit explodes it.
 			Life = 10;
-			GameObject Shock = Instantiate (NetSmokeEffect, new Vector3 (transform.position.x, transform.position.y - 1f, -4), Quaternion.identity) as GameObject;
+			GameObject Shock = Instantiate (NetSmokeEffect, new Vector3 (transform.position.x, transform.position.y - 1f, -4), Quaternion.identity);
 			Shock.transform.localScale = new Vector3 (3, 3, 1);
 		}
 		RottenBananaSpecialAnim = false; //PARA EVITAR QUE O BURACO COM A BANANA PODRE EXECUTE DUAS VEZES ESTA ANIMAÇÃO ESPECIAL
@@ -409,11 +409,11 @@ public class Animacao : MonoBehaviour
 
 				if (GameEngine.Buracos [Posicao] == 3) { //SE FOR IRONMOLE
 					Instantiate (HammerHitEffect, new Vector3 (transform.position.x + 1.1f, transform.position.y + 0.1f, -3), Quaternion.identity);
-					GameObject Hammer = Instantiate (HammerHitEffect, new Vector3 (transform.position.x - 1.1f, transform.position.y + 1.3f, -3), Quaternion.identity) as GameObject;
+					GameObject Hammer = Instantiate (HammerHitEffect, new Vector3 (transform.position.x - 1.1f, transform.position.y + 1.3f, -3), Quaternion.identity);
 					Hammer.transform.eulerAngles = new Vector3 (0, 0, 180);
 				} else if (GameEngine.Buracos [Posicao] != -4 && GameEngine.Buracos [Posicao] != -5) {
 					Instantiate (HammerHitEffect, new Vector3 (transform.position.x + 0.8f, transform.position.y + 0.1f, -3), Quaternion.identity);
-					GameObject Hammer = Instantiate (HammerHitEffect, new Vector3 (transform.position.x - 0.8f, transform.position.y + 1.3f, -3), Quaternion.identity) as GameObject;
+					GameObject Hammer = Instantiate (HammerHitEffect, new Vector3 (transform.position.x - 0.8f, transform.position.y + 1.3f, -3), Quaternion.identity);
 					Hammer.transform.eulerAngles = new Vector3 (0, 0, 180);
 				}
 
@@ -1463,7 +1463,7 @@ public class Animacao : MonoBehaviour
 		}
 
 		//CRIO O SCORE ÀQUELE RESPECTIVO BURACO
-		ScoringTheScoreHUD = Instantiate (ScoreHUD, new Vector3 (transform.position.x, transform.position.y, transform.position.z - 5), Quaternion.identity) as GameObject;
+		ScoringTheScoreHUD = Instantiate (ScoreHUD, new Vector3 (transform.position.x, transform.position.y, transform.position.z - 5), Quaternion.identity);
 
 		ScoringTheScoreHUD.GetComponent<MiniTextMesh> ().ChangeValue (x, Scoring);
 
@@ -1478,7 +1478,7 @@ public class Animacao : MonoBehaviour
 	//O SCRIPT DA BANANINHA INDIVIDUAL JA INICIA APENAS A BANANINHA 1 VEZ
 	void PlusBananaHUD ()
 	{
-		ScoringTheBananaScoreHUD = Instantiate (BananaScoreHUD, new Vector3 (transform.position.x, transform.position.y, transform.position.z - 5), Quaternion.identity) as GameObject;
+		ScoringTheBananaScoreHUD = Instantiate (BananaScoreHUD, new Vector3 (transform.position.x, transform.position.y, transform.position.z - 5), Quaternion.identity);
 	}
 
 	//SE DESTRUIDA, SE SCORE NO ECRAN DESTROOI TB

@@ -223,7 +223,7 @@ public class GameEngine : MonoBehaviour {
             // and BuracosMobs.
             for(int i = 0; i < AllHoles.Length; i++)
             {
-                GameObject NewHole = MonoBehaviour.Instantiate(SecondHolePrefab, AllHoles[i].transform.position, Quaternion.identity) as GameObject;
+                GameObject NewHole = MonoBehaviour.Instantiate(SecondHolePrefab, AllHoles[i].transform.position, Quaternion.identity);
 
                 // A random animation speed between 0.1 and 1, shared by the back and front parts
                 // of the hole. It keeps the two in sync with each other while the holes drift out
@@ -287,7 +287,7 @@ public class GameEngine : MonoBehaviour {
             MoreTimeHud = Resources.Load<GameObject>("Other Stuff/MoreTimeHud");
 
             //especiais do boss1
-            TheBoss = MonoBehaviour.Instantiate(TheBossPrefab, new Vector3(0, -5.2f, 0), Quaternion.identity) as GameObject;
+            TheBoss = MonoBehaviour.Instantiate(TheBossPrefab, new Vector3(0, -5.2f, 0), Quaternion.identity);
             // The sleep bubble is only for the sleeping-boss challenge. The fight hides it and
             // shows the score target instead.
             TheBoss.transform.FindChild("ZZZ").gameObject.SetActive(false);
@@ -353,7 +353,7 @@ public class GameEngine : MonoBehaviour {
             MoreTimeHud = Resources.Load<GameObject>("Other Stuff/MoreTimeHud");
 
             //especiais do boss
-            TheBoss = MonoBehaviour.Instantiate(TheBossPrefab, new Vector3(0, -5.2f, 0), Quaternion.identity) as GameObject;
+            TheBoss = MonoBehaviour.Instantiate(TheBossPrefab, new Vector3(0, -5.2f, 0), Quaternion.identity);
             TheBoss.transform.FindChild("ZZZ").gameObject.SetActive(false);
             TheBoss.transform.FindChild("TimeToScore").gameObject.SetActive(true);
             //Show TimeToScore
@@ -459,7 +459,7 @@ public class GameEngine : MonoBehaviour {
         {
             MeiaLuaOpen = true;
             // z = -6 places this boss in front of the grid, unlike the fight bosses at z = 0.
-            TheBoss = MonoBehaviour.Instantiate(TheBossPrefab, new Vector3(0, -5.2f, -6), Quaternion.identity) as GameObject;
+            TheBoss = MonoBehaviour.Instantiate(TheBossPrefab, new Vector3(0, -5.2f, -6), Quaternion.identity);
             TheBoss.GetComponent<Animator>().Play("Sleeping");
             TheBoss.transform.FindChild("ZZZ").GetComponentInChildren<Animator>().Play("Sleeping");
 
@@ -473,7 +473,7 @@ public class GameEngine : MonoBehaviour {
         if (   (LevelManager.CurrentLevelPlaying == 27 && LevelManager.InGemorCrystalMode == 2))
         {
             MeiaLuaOpen = true;
-            TheBoss = MonoBehaviour.Instantiate(TheBossPrefab, new Vector3(0, -5.2f, -6), Quaternion.identity) as GameObject;
+            TheBoss = MonoBehaviour.Instantiate(TheBossPrefab, new Vector3(0, -5.2f, -6), Quaternion.identity);
             TheBoss.GetComponent<Animator>().Play("Sleeping");
             TheBoss.transform.FindChild("ZZZ").GetComponentInChildren<Animator>().Play("Sleeping");
 
@@ -771,7 +771,7 @@ public class GameEngine : MonoBehaviour {
                 new Vector3(VarTimer + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
                 VarJunk - 1.8f * Mathf.Floor(i / 5f),
                 VarRecover - 1 * Mathf.Floor(i / 5)),
-                Quaternion.identity) as GameObject;
+                Quaternion.identity);
             BuracosMobs[i] = Mob;
             Animacao Anim = Mob.GetComponent<Animacao>();
             Anim.Posicao = i;
@@ -791,7 +791,7 @@ public class GameEngine : MonoBehaviour {
                 new Vector3(VarTimer + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
                 VarJunk - 1.8f * Mathf.Floor(i / 5f),
                 VarRecover - 1 * Mathf.Floor(i / 5)),
-                Quaternion.identity) as GameObject;
+                Quaternion.identity);
             BuracosMobs[i] = Mob;
             Animacao Anim = Mob.GetComponent<Animacao>();
             Anim.Posicao = i;
@@ -817,7 +817,7 @@ public class GameEngine : MonoBehaviour {
                     new Vector3(VarTimer + (i*3)%(15f) + 3f*Mathf.Floor(i/15f),
                     VarJunk - 1.8f*Mathf.Floor(i/5f),
                     VarRecover -1*Mathf.Floor(i/5)),
-                    Quaternion.identity) as GameObject;
+                    Quaternion.identity);
                 BuracosMobs[i] = Mob;
                 Animacao Anim = Mob.GetComponent<Animacao>();
                 Anim.Posicao = i;
@@ -833,7 +833,7 @@ public class GameEngine : MonoBehaviour {
                     new Vector3(VarTimer + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
                     VarJunk - 1.8f * Mathf.Floor(i / 5f),
                     VarRecover - 1 * Mathf.Floor(i / 5)),
-                    Quaternion.identity) as GameObject;
+                    Quaternion.identity);
                 BuracosMobs[i] = Mob;
                 Anim = Mob.GetComponent<Animacao>();
                 Anim.Posicao = i;
@@ -849,7 +849,7 @@ public class GameEngine : MonoBehaviour {
                     new Vector3(VarTimer + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
                     VarJunk - 1.8f * Mathf.Floor(i / 5f),
                     VarRecover - 1 * Mathf.Floor(i / 5)),
-                    Quaternion.identity) as GameObject;
+                    Quaternion.identity);
                 BuracosMobs[i] = Mob;
                 Anim = Mob.GetComponent<Animacao>();
                 Anim.Posicao = i;
@@ -1218,7 +1218,7 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles))) as GameObject;
+                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
                         Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
                         Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
@@ -1239,7 +1239,7 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles))) as GameObject;
+                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
                         Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
                         Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
@@ -1259,7 +1259,7 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles))) as GameObject;
+                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
                         Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
                         Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
@@ -1284,7 +1284,7 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles))) as GameObject;
+                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
                         Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
                         Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
@@ -1305,7 +1305,7 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles))) as GameObject;
+                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
                         Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
                         Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
@@ -1325,7 +1325,7 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles))) as GameObject;
+                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
                         Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
                         Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
@@ -1345,7 +1345,7 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles))) as GameObject;
+                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
                         Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
                         Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
@@ -1365,7 +1365,7 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles))) as GameObject;
+                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
                         Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
                         Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
@@ -1468,7 +1468,7 @@ public class GameEngine : MonoBehaviour {
                     HUDManager.GameTime += 10;
 
                     //spawnar more time effect
-                    GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(0, -1.6f, -5f), Quaternion.identity) as GameObject;
+                    GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(0, -1.6f, -5f), Quaternion.identity);
                     // Shows "+:10".
                     string theValue = "+:" + 10;
                     Color32 theColor = new Color32(255, 255, 255, 255);
@@ -1498,7 +1498,7 @@ public class GameEngine : MonoBehaviour {
                     HUDManager.GameTime += 10;
 
                     //spawnar more time effect
-                    GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(0, -1.6f, -5f), Quaternion.identity) as GameObject;
+                    GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(0, -1.6f, -5f), Quaternion.identity);
                     string theValue = "+:" + 10;
                     Color32 theColor = new Color32(255, 255, 255, 255);
                     GameShakeMoreTime.GetComponent<MiniTextMesh>().ChangeValue(theColor, theValue);
@@ -1774,7 +1774,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -1785,7 +1785,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -1803,7 +1803,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -1814,7 +1814,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -1825,7 +1825,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -1841,7 +1841,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -1852,7 +1852,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -1863,7 +1863,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -1874,7 +1874,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -1891,7 +1891,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -1902,7 +1902,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -1913,7 +1913,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -1924,7 +1924,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -1935,7 +1935,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -1952,7 +1952,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -1963,7 +1963,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -1974,7 +1974,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -1985,7 +1985,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -1996,7 +1996,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2009,7 +2009,7 @@ public class GameEngine : MonoBehaviour {
                     new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                     VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                     VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                    Quaternion.identity) as GameObject;
+                    Quaternion.identity);
                 BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
             }
             else if (LevelManager.CurrentLevelPlaying <= 6)
@@ -2024,7 +2024,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2035,7 +2035,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2053,7 +2053,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2064,7 +2064,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2075,7 +2075,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2092,7 +2092,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2103,7 +2103,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2114,7 +2114,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2125,7 +2125,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2142,7 +2142,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2153,7 +2153,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2164,7 +2164,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2175,7 +2175,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2186,7 +2186,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2197,7 +2197,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2214,7 +2214,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2225,7 +2225,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2236,7 +2236,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2247,7 +2247,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2264,7 +2264,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2275,7 +2275,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2286,7 +2286,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2297,7 +2297,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2308,7 +2308,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2325,7 +2325,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2336,7 +2336,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2347,7 +2347,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2358,7 +2358,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2369,7 +2369,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2386,7 +2386,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2397,7 +2397,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2408,7 +2408,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2419,7 +2419,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2430,7 +2430,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2447,7 +2447,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2458,7 +2458,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2469,7 +2469,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2480,7 +2480,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2491,7 +2491,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2502,7 +2502,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2519,7 +2519,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
                 }
@@ -2530,7 +2530,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2541,7 +2541,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2552,7 +2552,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
                 }
@@ -2563,7 +2563,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
                 }
@@ -2579,7 +2579,7 @@ public class GameEngine : MonoBehaviour {
                         new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                         VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                         VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                        Quaternion.identity) as GameObject;
+                        Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     CreateLightningBanana = false;
                 }
@@ -2594,7 +2594,7 @@ public class GameEngine : MonoBehaviour {
                             new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                             VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                             VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
                         BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                         Novos += 1;
                     }
@@ -2605,7 +2605,7 @@ public class GameEngine : MonoBehaviour {
                             new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                             VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                             VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
                         BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                         Novos += 1;
                     }
@@ -2616,7 +2616,7 @@ public class GameEngine : MonoBehaviour {
                             new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                             VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                             VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
                         BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                         Nratos += 1;
                     }
@@ -2627,7 +2627,7 @@ public class GameEngine : MonoBehaviour {
                             new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                             VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                             VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
                         BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                         Nratos += 1;
                     }
@@ -2638,7 +2638,7 @@ public class GameEngine : MonoBehaviour {
                             new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
                             VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
                             VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
-                            Quaternion.identity) as GameObject;
+                            Quaternion.identity);
                         BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                         Nratos += 1;
                     }
@@ -2650,7 +2650,7 @@ public class GameEngine : MonoBehaviour {
             // long.
             if (Buracos[holewheretoinstantiate] == 2 || Buracos[holewheretoinstantiate] == 4 || Buracos[holewheretoinstantiate] == 6)
             {
-                Component[] AnimationCodes = WhatWeInstantiate.GetComponentsInChildren<Animacao>();
+                Animacao[] AnimationCodes = WhatWeInstantiate.GetComponentsInChildren<Animacao>();
                 foreach (Animacao Anim in AnimationCodes)
                 {
                     Anim.Posicao = holewheretoinstantiate;
@@ -2859,7 +2859,7 @@ public class GameEngine : MonoBehaviour {
         HUDManager.GameTime += 5;
 
         //spawnar more time effect
-        GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(0, -1.6f, -5f), Quaternion.identity) as GameObject;
+        GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(0, -1.6f, -5f), Quaternion.identity);
         string theValue = "+:05";
         Color32 theColor = new Color32(255, 255, 255, 255);
         GameShakeMoreTime.GetComponent<MiniTextMesh>().ChangeValue(theColor, theValue);
@@ -2925,7 +2925,7 @@ public class GameEngine : MonoBehaviour {
         HUDManager.GameTime += 20;
 
         //spawnar more time effect
-        GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(0, -1.6f, -5f), Quaternion.identity) as GameObject;
+        GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(0, -1.6f, -5f), Quaternion.identity);
         string theValue = "+:" + 20;
         Color32 theColor = new Color32(255, 255, 255, 255);
         GameShakeMoreTime.GetComponent<MiniTextMesh>().ChangeValue(theColor, theValue);
@@ -2969,7 +2969,7 @@ public class GameEngine : MonoBehaviour {
                 HUDManager.GameTime += 10;
 
                 //spawnar more time effect
-                GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(TheBoss.transform.position.x, TheBoss.transform.position.y + 1, -10f), Quaternion.identity) as GameObject;
+                GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(TheBoss.transform.position.x, TheBoss.transform.position.y + 1, -10f), Quaternion.identity);
                 GameShakeMoreTime.transform.localScale = new Vector3(0.5f, 0.5f, 1);
                 string theValue = "+:" + 10;
                 Color32 theColor = new Color32(255, 200, 0, 255); //amarelo
@@ -2989,7 +2989,7 @@ public class GameEngine : MonoBehaviour {
                 HUDManager.GameTime += 30;
 
                 //spawnar more time effect
-                GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(TheBoss.transform.position.x, TheBoss.transform.position.y + 1, -10f), Quaternion.identity) as GameObject;
+                GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(TheBoss.transform.position.x, TheBoss.transform.position.y + 1, -10f), Quaternion.identity);
                 GameShakeMoreTime.transform.localScale = new Vector3(0.5f, 0.5f, 1);
                 string theValue = "+:" + 30;
                 Color32 theColor = new Color32(255, 200, 0, 255); //amarelo
@@ -3009,7 +3009,7 @@ public class GameEngine : MonoBehaviour {
                 HUDManager.GameTime += 20;
 
                 //spawnar more time effect
-                GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(TheBoss.transform.position.x, TheBoss.transform.position.y + 1, -10f), Quaternion.identity) as GameObject;
+                GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(TheBoss.transform.position.x, TheBoss.transform.position.y + 1, -10f), Quaternion.identity);
                 GameShakeMoreTime.transform.localScale = new Vector3(0.5f, 0.5f, 1);
                 string theValue = "+:" + 20;
                 Color32 theColor = new Color32(255, 200, 0, 255); //amarelo
@@ -3029,7 +3029,7 @@ public class GameEngine : MonoBehaviour {
                 HUDManager.GameTime += 20;
 
                 //spawnar more time effect
-                GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(TheBoss.transform.position.x, TheBoss.transform.position.y + 1, -10f), Quaternion.identity) as GameObject;
+                GameObject GameShakeMoreTime = Instantiate<GameObject>(MoreTimeHud, new Vector3(TheBoss.transform.position.x, TheBoss.transform.position.y + 1, -10f), Quaternion.identity);
                 GameShakeMoreTime.transform.localScale = new Vector3(0.5f, 0.5f, 1);
                 string theValue = "+:" + 20;
                 Color32 theColor = new Color32(255, 200, 0, 255); //amarelo

@@ -830,7 +830,7 @@ public class MenuGrande : MonoBehaviour {
             // The popup text is authored in English. In Portuguese the labels are replaced by
             // walking the child path, so the prefab's child names must match these strings
             // exactly.
-            GameObject RemoveAds = MonoBehaviour.Instantiate(RemoveAdsPopUpPrefab) as GameObject;
+            GameObject RemoveAds = MonoBehaviour.Instantiate(RemoveAdsPopUpPrefab);
             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
             {
                 RemoveAds.transform.FindChild("Box1").FindChild("Spark").FindChild("Remove Ads").GetComponent<TextMesh>().text = "Remover Publicidade?";

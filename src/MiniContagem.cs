@@ -40,7 +40,7 @@ public class MiniContagem : MonoBehaviour {
 		// with the countdown.
 		if(name == "TimeAttackContagem(Clone)"){
 			//parenting
-		GameObject y = Instantiate(TimeAttack, new Vector3(0,0,-10), Quaternion.identity) as GameObject;
+		GameObject y = Instantiate(TimeAttack, new Vector3(0,0,-10), Quaternion.identity);
 		y.transform.parent = this.transform;
 		}
 

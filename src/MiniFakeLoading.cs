@@ -48,7 +48,7 @@ public class MiniFakeLoading : MonoBehaviour {
 
             // Needs an object named "HUDS" carrying oClick in the current scene, and that prefab
             // needs a child named "Text" with a TextMesh.
-            GameObject loading = (GameObject)Instantiate(GameObject.Find("HUDS").GetComponent<oClick>().LoadingPrefab);
+            GameObject loading = Instantiate(GameObject.Find("HUDS").GetComponent<oClick>().LoadingPrefab);
             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
             {
                 loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1.0f);
@@ -63,7 +63,7 @@ public class MiniFakeLoading : MonoBehaviour {
         else if (GOTONEXTSCENE == 33)
         {
             GOTONEXTSCENE = 3;
-            GameObject loading = (GameObject)Instantiate(GameObject.Find("HUDS").GetComponent<oClick>().LoadingPrefab);
+            GameObject loading = Instantiate(GameObject.Find("HUDS").GetComponent<oClick>().LoadingPrefab);
             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
             {
                 loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1.0f);
@@ -78,7 +78,7 @@ public class MiniFakeLoading : MonoBehaviour {
         {
             GOTONEXTSCENE = 0;
 
-            GameObject loading = (GameObject)Instantiate(GameObject.Find("HUDS").GetComponent<oClick>().LoadingPrefab);
+            GameObject loading = Instantiate(GameObject.Find("HUDS").GetComponent<oClick>().LoadingPrefab);
             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
             {
                 loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1.0f);
@@ -90,7 +90,7 @@ public class MiniFakeLoading : MonoBehaviour {
         {
             GOTONEXTSCENE = 0;
 
-            GameObject loading = (GameObject)Instantiate(GameObject.Find("HUDS").GetComponent<oClick>().LoadingPrefab);
+            GameObject loading = Instantiate(GameObject.Find("HUDS").GetComponent<oClick>().LoadingPrefab);
             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
             {
                 loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1.0f);

@@ -86,7 +86,7 @@ public class MiniSmallRock : MonoBehaviour {
             {
 
                 // The spawned rock gets the hole index and both timers this rock was given.
-                GameObject Instanciada = Instantiate(TheRock, transform.position, Quaternion.identity) as GameObject;
+                GameObject Instanciada = Instantiate(TheRock, transform.position, Quaternion.identity);
                 Animacao Anim = Instanciada.GetComponent<Animacao>();
                 Anim.Posicao = i;
                 Anim.TimerRecuperaBuraco = TimerRecuperaBuraco;

@@ -101,7 +101,7 @@ public class MiniStoryline : MonoBehaviour {
 
 	public void AfterFade () {
 		// The loading overlay is spawned before LoadScene so it shows while the menu scene loads.
-		GameObject GO = (GameObject)Instantiate (LoadingPrefab);
+		GameObject GO = Instantiate (LoadingPrefab);
 		if (PlayerPrefs.GetString ("Language", "English") == "Portuguese") {
 			GO.transform.FindChild ("Text").localScale = new Vector3 (0.15f, 0.15f, 1);
 			GO.transform.FindChild ("Text").GetComponent<TextMesh> ().text = "Carregando";

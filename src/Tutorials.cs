@@ -58,7 +58,7 @@ public class Tutorials : MonoBehaviour
         {
             if (HammerExTutorial == true)
             {
-                GameObject TheBoxCollider = Instantiate(HammerExTutorialBallon, new Vector3(1.8f, 0.5f, -18f), Quaternion.identity) as GameObject;
+                GameObject TheBoxCollider = Instantiate(HammerExTutorialBallon, new Vector3(1.8f, 0.5f, -18f), Quaternion.identity);
                 if (PlayerPrefs.GetString("Language", "English") == "English")
                 {
                     StartCoroutine(TypeText("Hammer Down!\nGo help The Blacksmith!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
@@ -222,7 +222,7 @@ public class Tutorials : MonoBehaviour
             else if (LevelManager.CurrentLevelPlaying == 0)
             {
                 TutorialFinished = false;
-                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                 TheBoxCollider.GetComponent<AudioSource>().clip = Resources.Load("MinionTalkAngryNONOISE") as AudioClip;
                 TheBoxCollider.GetComponent<AudioSource>().Play();
                 if (PlayerPrefs.GetString("Language", "English") == "English")
@@ -237,7 +237,7 @@ public class Tutorials : MonoBehaviour
             else if (LevelManager.CurrentLevelPlaying == 0.5f)
             {
                 TutorialFinished = false;
-                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                 TheBoxCollider.GetComponent<AudioSource>().clip = Resources.Load("MinionTalkHalfAngryNONOISE") as AudioClip;
                 TheBoxCollider.GetComponent<AudioSource>().Play();
                 if (PlayerPrefs.GetString("Language", "English") == "English")
@@ -258,7 +258,7 @@ public class Tutorials : MonoBehaviour
                     PlayerPrefs.SetInt("CurrentLevelToPass", 1);
                 }
                 TutorialFinished = false;
-                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                 if (PlayerPrefs.GetString("Language", "English") == "English")
                 {
                     StartCoroutine(TypeText("The Moles have arrived!\nQuick, hit them!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
@@ -272,7 +272,7 @@ public class Tutorials : MonoBehaviour
             {
                 TutorialWithMob = true;
                 TutorialFinished = false;
-                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                 if (PlayerPrefs.GetString("Language", "English") == "English")
                 {
                     StartCoroutine(TypeText("That Big Mole is Strong,\nHit Him Twice!!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
@@ -287,7 +287,7 @@ public class Tutorials : MonoBehaviour
                 TutorialFinished = false;
                 // This balloon has no typed text. FastRead is set to 1 right away so the first tap
                 // counts as a step and not as a skip.
-                GameObject Go = Instantiate(MinionAndRottenTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                GameObject Go = Instantiate(MinionAndRottenTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                 if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                 {
                     Go.transform.FindChild("Text").GetComponent<TextMesh>().text = "     Nùo te deixes enganar!\n\t\t Nùo apanhes:\n\t\t   IGNORA:";
@@ -305,7 +305,7 @@ public class Tutorials : MonoBehaviour
                     PlayerPrefs.SetInt("ToolsDiscovered", 1);
                     TutorialWithMob = true;
                     TutorialFinished = false;
-                    GameObject TheBoxCollider = Instantiate(ToolTutorialBallon, new Vector3(1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                    GameObject TheBoxCollider = Instantiate(ToolTutorialBallon, new Vector3(1.8f, 0.5f, -14f), Quaternion.identity);
                     if (PlayerPrefs.GetString("Language", "English") == "English")
                     {
                         StartCoroutine(TypeText("Use This Power-Up\nto help you out!!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
@@ -343,7 +343,7 @@ public class Tutorials : MonoBehaviour
             else if (LevelManager.CurrentLevelPlaying == 20 && LevelManager.InGemorCrystalMode == 0)
             {
                 TutorialFinished = false;
-                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                 if (PlayerPrefs.GetString("Language", "English") == "English")
                 {
                     StartCoroutine(TypeText("This banana will give you\nthe power of thunder!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
@@ -365,7 +365,7 @@ public class Tutorials : MonoBehaviour
                     PlayerPrefs.SetInt("ToolsDiscovered", 2);
                     TutorialWithMob = true;
                     TutorialFinished = false;
-                    tempobject = Instantiate(ToolTutorialBallon, new Vector3(1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                    tempobject = Instantiate(ToolTutorialBallon, new Vector3(1.8f, 0.5f, -14f), Quaternion.identity);
                     if (PlayerPrefs.GetString("Language", "English") == "English")
                     {
                         StartCoroutine(TypeText("We unlocked the\n2nd Power-Up,\nthe Lightning Storm!", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
@@ -509,7 +509,7 @@ public class Tutorials : MonoBehaviour
                 {
                     if (Tutorial == 1)
                     {
-                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                         TheBoxCollider.transform.FindChild("GameObject").FindChild("Minion Shadow").GetComponent<Animation>()["TutorialMinion"].time = 0.15f;
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
@@ -529,7 +529,7 @@ public class Tutorials : MonoBehaviour
                     }
                     else if (Tutorial == 2.5f)
                     {
-                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
                             StartCoroutine(TypeText("Hit the ground, or you\nwill get your pants burned!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
@@ -548,7 +548,7 @@ public class Tutorials : MonoBehaviour
                     }
                     else if (Tutorial == 4)
                     {
-                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                         TheBoxCollider.GetComponent<AudioSource>().clip = Resources.Load("MinionTalkAngryNONOISE") as AudioClip;
                         TheBoxCollider.GetComponent<AudioSource>().Play();
                         if (PlayerPrefs.GetString("Language", "English") == "English")
@@ -572,7 +572,7 @@ public class Tutorials : MonoBehaviour
                 {
                     if (Tutorial == 1)
                     {
-                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity) as GameObject;
+                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                         TheBoxCollider.transform.FindChild("GameObject").FindChild("Minion Shadow").GetComponent<Animation>()["TutorialMinion"].time = 0.15f;
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
@@ -619,7 +619,7 @@ public class Tutorials : MonoBehaviour
                     {
                         // The gem and crystal balloon is kept in tempobject, so TypeText and the
                         // later steps can reveal its sprites and disable its collider.
-                        tempobject = Instantiate(GemAndCrystalTutorialBallon, new Vector3(-1.8f, 0.5f, -18f), Quaternion.identity) as GameObject;
+                        tempobject = Instantiate(GemAndCrystalTutorialBallon, new Vector3(-1.8f, 0.5f, -18f), Quaternion.identity);
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
                             StartCoroutine(TypeText("From now on, levels will\nhave a Time Attack:\nand Challenge Mode:", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
@@ -795,7 +795,7 @@ public class Tutorials : MonoBehaviour
     /// </summary>
     public void VideoRewardCheckInternetConnectionWarning()
     {
-        GameObject TheBoxCollider = Instantiate(RightTutorialBallon, new Vector3(-2f, 2f, -18f), Quaternion.identity) as GameObject;
+        GameObject TheBoxCollider = Instantiate(RightTutorialBallon, new Vector3(-2f, 2f, -18f), Quaternion.identity);
         if (PlayerPrefs.GetString("Language", "English") == "English")
         {
             StartCoroutine(TypeText("Please Check\nInternet Connection", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
