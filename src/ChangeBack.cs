@@ -8,19 +8,19 @@ using UnityEngine;
 /// </summary>
 public class ChangeBack : MonoBehaviour {
 	//Sprite 1
-	Color32 NonColor32 = (Color32)new Color(0f, 0f, 0f, 0f);
+	Color32 NonColor32 = new Color(0f, 0f, 0f, 0f);
 	/// <summary>
 	/// Saved on press and read on release; the variants share it, so a press from one variant
 	/// followed by a release from another restores the colour captured by the first.
 	/// </summary>
-	Color32 PreviousColor = (Color32)new Color(0f, 0f, 0f, 0f);
+	Color32 PreviousColor = new Color(0f, 0f, 0f, 0f);
 	private Sprite PreviousImage;
 
 	//Sprite 2
-	Color32 PreviousSegundaColor = (Color32)new Color(0f, 0f, 0f, 0f);
+	Color32 PreviousSegundaColor = new Color(0f, 0f, 0f, 0f);
 
 	//Sprite 3
-	Color32 PreviousTerceiraColor = (Color32)new Color(0f, 0f, 0f, 0f);
+	Color32 PreviousTerceiraColor = new Color(0f, 0f, 0f, 0f);
 
 	//Texto
 	Color NonColor = new Color(0f, 0f, 0f, 0f);
@@ -79,11 +79,11 @@ public class ChangeBack : MonoBehaviour {
 	//Sprite puro
 		//Press
 	public void PressSprite(){
-		// The Color32 cast rounds each channel to a byte, so the restored colour can differ
+		// Saving into a Color32 rounds each channel to a byte, so the restored colour can differ
 		// slightly from the original, for example 0.5 becomes 127 or 128 out of 255 and reads back
 		// as about 0.498 or 0.502.
-		PreviousColor = (Color32)PrimeiraImagem.color;
-		PrimeiraImagem.color = (Color) ColorPress;
+		PreviousColor = PrimeiraImagem.color;
+		PrimeiraImagem.color = ColorPress;
 	}
 			//Unpress
 	public void UnpressSprite(){
@@ -91,18 +91,18 @@ public class ChangeBack : MonoBehaviour {
 		// was transparent black when pressed, release falls back to ColorUnpress instead of
 		// restoring it.
 		if (PreviousColor.Equals (NonColor32)) {
-			PrimeiraImagem.color = (Color)ColorUnpress;
+			PrimeiraImagem.color = ColorUnpress;
 		} else {
-			PrimeiraImagem.color = (Color)PreviousColor;
+			PrimeiraImagem.color = PreviousColor;
 		}
 	}
 		//Select
 	public void SelectSprite(){
-		PrimeiraImagem.color = (Color) ColorSelect;
+		PrimeiraImagem.color = ColorSelect;
 	}
 		//Unselect
 	public void UnselectSprite(){
-		PrimeiraImagem.color = (Color) ColorUnselect;
+		PrimeiraImagem.color = ColorUnselect;
 	}
 
 	//Troca de Imagem
@@ -167,8 +167,8 @@ public class ChangeBack : MonoBehaviour {
 	//Sprite e Texto - 1 Sprite
 		//Press
 	public void PressSizeTextAndSprite(){
-		PreviousColor = (Color32)PrimeiraImagem.color;
-		PrimeiraImagem.color = (Color) ColorPress;
+		PreviousColor = PrimeiraImagem.color;
+		PrimeiraImagem.color = ColorPress;
 		PreviousColorTxt = Texto.color;
 		PreviousTextoSize = Texto.transform.localScale;
 		Texto.color = ColorPressTxt;
@@ -182,18 +182,18 @@ public class ChangeBack : MonoBehaviour {
 		if (PreviousColorTxt.Equals (NonColor)) {
 			Texto.color = ColorUnpressTxt;
 			Texto.transform.localScale = TamanhoDoTextoNaoSelecionado;
-			PrimeiraImagem.color = (Color)ColorUnpress;
+			PrimeiraImagem.color = ColorUnpress;
 		} else {
 			Texto.color = PreviousColorTxt;
 			Texto.transform.localScale = PreviousTextoSize;
-			PrimeiraImagem.color = (Color)PreviousColor;
+			PrimeiraImagem.color = PreviousColor;
 		}
 	}
 		//Neutral
 	public void NeutralSizeTextAndSprite(){
 		Texto.color = ColorUnpressTxt;
 		Texto.transform.localScale = TamanhoDoTextoNaoSelecionado;
-		PrimeiraImagem.color = (Color)ColorUnpress;
+		PrimeiraImagem.color = ColorUnpress;
 	}
 		//Last Select
 	public void LastSelectSizeTextAndSprite(){
@@ -201,26 +201,26 @@ public class ChangeBack : MonoBehaviour {
 		// image takes the unselect colour.
 		Texto.color = ColorUnpressTxt;
 		Texto.transform.localScale = TamanhoDoTextoSelecionado;
-		PrimeiraImagem.color = (Color) ColorUnselect;
+		PrimeiraImagem.color = ColorUnselect;
 	}
 		//Select
 	public void SelectSizeTextAndSprite(){
 		Texto.color = ColorSelectTxt;
 		Texto.transform.localScale = TamanhoDoTextoSelecionado;
-		PrimeiraImagem.color = (Color) ColorSelect;
+		PrimeiraImagem.color = ColorSelect;
 	}
 		//Unselect
 	public void UnselectSizeTextAndSprite(){
 		Texto.color = ColorUnselectTxt;
 		Texto.transform.localScale = TamanhoDoTextoNaoSelecionado;
-		PrimeiraImagem.color = (Color) ColorUnselect;
+		PrimeiraImagem.color = ColorUnselect;
 	}
 
 	//Sprite e Texto - 1 Sprite
 		//Press
 	public void PressTextAndSprite(){
-		PreviousColor = (Color32)PrimeiraImagem.color;
-		PrimeiraImagem.color = (Color) ColorPress;
+		PreviousColor = PrimeiraImagem.color;
+		PrimeiraImagem.color = ColorPress;
 		PreviousColorTxt = Texto.color;
 		Texto.color = ColorPressTxt;
 	}
@@ -228,28 +228,28 @@ public class ChangeBack : MonoBehaviour {
 	public void UnpressTextAndSprite(){
 		if (PreviousColorTxt.Equals (NonColor)) {
 			Texto.color = ColorUnpressTxt;
-			PrimeiraImagem.color = (Color)ColorUnpress;
+			PrimeiraImagem.color = ColorUnpress;
 		} else {
 			Texto.color = PreviousColorTxt;
-			PrimeiraImagem.color = (Color)PreviousColor;
+			PrimeiraImagem.color = PreviousColor;
 		}
 	}
 		//Select
 	public void SelectTextAndSprite(){
 		Texto.color = ColorSelectTxt;
-		PrimeiraImagem.color = (Color) ColorSelect;
+		PrimeiraImagem.color = ColorSelect;
 	}
 		//Unselect
 	public void UnselectTextAndSprite(){
 		Texto.color = ColorUnselectTxt;
-		PrimeiraImagem.color = (Color) ColorUnselect;
+		PrimeiraImagem.color = ColorUnselect;
 	}
 
 	//Sprite e Texto - 2 Textos
 		//Press
 	public void Press2TextAndSprite(){
-		PreviousColor = (Color32)PrimeiraImagem.color;
-		PrimeiraImagem.color = (Color) ColorPress;
+		PreviousColor = PrimeiraImagem.color;
+		PrimeiraImagem.color = ColorPress;
 		PreviousColorTxt = Texto.color;
 		Texto.color = ColorPressTxt;
 		// The second label gets the press colour but its earlier colour is never saved, so every
@@ -261,33 +261,33 @@ public class ChangeBack : MonoBehaviour {
 		if (PreviousColorTxt.Equals (NonColor)) {
 			Texto.color = ColorUnpressTxt;
 			SegundoTexto.color = ColorUnpressTxt;
-			PrimeiraImagem.color = (Color)ColorUnpress;
+			PrimeiraImagem.color = ColorUnpress;
 		} else {
 			Texto.color = PreviousColorTxt;
 			SegundoTexto.color = ColorUnpressTxt;
-			PrimeiraImagem.color = (Color)PreviousColor;
+			PrimeiraImagem.color = PreviousColor;
 		}
 	}
 		//Select
 	public void Select2TextAndSprite(){
 		Texto.color = ColorSelectTxt;
 		SegundoTexto.color = ColorUnpressTxt;
-		PrimeiraImagem.color = (Color) ColorSelect;
+		PrimeiraImagem.color = ColorSelect;
 	}
 		//Unselect
 	public void Unselect2TextAndSprite(){
 		Texto.color = ColorUnselectTxt;
 		SegundoTexto.color = ColorUnpressTxt;
-		PrimeiraImagem.color = (Color) ColorUnselect;
+		PrimeiraImagem.color = ColorUnselect;
 	}
 
 	//Sprite e Texto - 2 Sprites
 		//Press
 	public void PressTextAnd2Sprite(){
-		PreviousColor = (Color32)PrimeiraImagem.color;
-		PrimeiraImagem.color = (Color) ColorPress;
-		PreviousSegundaColor = (Color32) SegundaImagem.color;
-		SegundaImagem.color = (Color) SegundaColorPress;
+		PreviousColor = PrimeiraImagem.color;
+		PrimeiraImagem.color = ColorPress;
+		PreviousSegundaColor = SegundaImagem.color;
+		SegundaImagem.color = SegundaColorPress;
 		PreviousColorTxt = Texto.color;
 		Texto.color = ColorPressTxt;
 	}
@@ -295,37 +295,37 @@ public class ChangeBack : MonoBehaviour {
 	public void UnpressTextAnd2Sprite(){
 		if (PreviousColorTxt.Equals (NonColor)) {
 			Texto.color = ColorUnpressTxt;
-			PrimeiraImagem.color = (Color)ColorUnpress;
-			SegundaImagem.color = (Color)SegundaColorUnpress;
+			PrimeiraImagem.color = ColorUnpress;
+			SegundaImagem.color = SegundaColorUnpress;
 		} else {
 			Texto.color = PreviousColorTxt;
-			PrimeiraImagem.color = (Color)PreviousColor;
-			SegundaImagem.color = (Color) PreviousSegundaColor;
+			PrimeiraImagem.color = PreviousColor;
+			SegundaImagem.color = PreviousSegundaColor;
 		}
 	}
 		//Select
 	public void SelectTextAnd2Sprite(){
 		Texto.color = ColorSelectTxt;
-		PrimeiraImagem.color = (Color) ColorSelect;
-		SegundaImagem.color = (Color) SegundaColorSelect;
+		PrimeiraImagem.color = ColorSelect;
+		SegundaImagem.color = SegundaColorSelect;
 	}
 		//Unselect
 	public void UnselectTextAnd2Sprite(){
 		Texto.color = ColorUnselectTxt;
-		PrimeiraImagem.color = (Color) ColorUnselect;
-		SegundaImagem.color = (Color) SegundaColorUnselect;
+		PrimeiraImagem.color = ColorUnselect;
+		SegundaImagem.color = SegundaColorUnselect;
 	}
 
 	//Sprite e Texto - 3 Sprites
 		//Press
 	public void PressTextAnd3Sprite(){
-		PreviousColor = (Color32)PrimeiraImagem.color;
-		PrimeiraImagem.color = (Color) ColorPress;
-		PreviousSegundaColor = (Color32) SegundaImagem.color;
-		SegundaImagem.color = (Color) SegundaColorPress;
+		PreviousColor = PrimeiraImagem.color;
+		PrimeiraImagem.color = ColorPress;
+		PreviousSegundaColor = SegundaImagem.color;
+		SegundaImagem.color = SegundaColorPress;
 		// The third image shares the second image's colours and saved value; TerceiraColor fields
 		// are not used in this group.
-		TerceiraImagem.color = (Color) SegundaColorPress;
+		TerceiraImagem.color = SegundaColorPress;
 		PreviousColorTxt = Texto.color;
 		Texto.color = ColorPressTxt;
 	}
@@ -333,43 +333,43 @@ public class ChangeBack : MonoBehaviour {
 	public void UnpressTextAnd3Sprite(){
 		if (PreviousColorTxt.Equals (NonColor)) {
 			Texto.color = ColorUnpressTxt;
-			PrimeiraImagem.color = (Color)ColorUnpress;
-			SegundaImagem.color = (Color)SegundaColorUnpress;
-			TerceiraImagem.color = (Color)SegundaColorUnpress;
+			PrimeiraImagem.color = ColorUnpress;
+			SegundaImagem.color = SegundaColorUnpress;
+			TerceiraImagem.color = SegundaColorUnpress;
 		} else {
 			Texto.color = PreviousColorTxt;
-			PrimeiraImagem.color = (Color)PreviousColor;
-			SegundaImagem.color = (Color)PreviousSegundaColor;
-			TerceiraImagem.color = (Color)PreviousSegundaColor;
+			PrimeiraImagem.color = PreviousColor;
+			SegundaImagem.color = PreviousSegundaColor;
+			TerceiraImagem.color = PreviousSegundaColor;
 		}
 	}
 		//Select
 	public void SelectTextAnd3Sprite(){
 		Texto.color = ColorSelectTxt;
-		PrimeiraImagem.color = (Color) ColorSelect;
-		SegundaImagem.color = (Color) SegundaColorSelect;
-		TerceiraImagem.color = (Color) SegundaColorSelect;
+		PrimeiraImagem.color = ColorSelect;
+		SegundaImagem.color = SegundaColorSelect;
+		TerceiraImagem.color = SegundaColorSelect;
 	}
 		//Unselect
 	public void UnselectTextAnd3Sprite(){
 		Texto.color = ColorUnselectTxt;
-		PrimeiraImagem.color = (Color) ColorUnselect;
-		SegundaImagem.color = (Color) SegundaColorUnselect;
-		TerceiraImagem.color = (Color) SegundaColorUnselect;
+		PrimeiraImagem.color = ColorUnselect;
+		SegundaImagem.color = SegundaColorUnselect;
+		TerceiraImagem.color = SegundaColorUnselect;
 	}
 
 	//Sprite e Texto - 4 Sprites
 		//Press
 	public void PressTextAnd4Sprite(){
-		PreviousColor = (Color32)PrimeiraImagem.color;
-		PrimeiraImagem.color = (Color) ColorPress;
-		PreviousSegundaColor = (Color32) SegundaImagem.color;
-		SegundaImagem.color = (Color) SegundaColorPress;
-		TerceiraImagem.color = (Color) SegundaColorPress;
+		PreviousColor = PrimeiraImagem.color;
+		PrimeiraImagem.color = ColorPress;
+		PreviousSegundaColor = SegundaImagem.color;
+		SegundaImagem.color = SegundaColorPress;
+		TerceiraImagem.color = SegundaColorPress;
 		// PreviousTerceiraColor holds the fourth image's colour here, and the fourth image uses
 		// the Terceira colour fields.
-		PreviousTerceiraColor = (Color32) QuartaImagem.color;
-		QuartaImagem.color = (Color) TerceiraColorPress;
+		PreviousTerceiraColor = QuartaImagem.color;
+		QuartaImagem.color = TerceiraColorPress;
 		PreviousColorTxt = Texto.color;
 		Texto.color = ColorPressTxt;
 	}
@@ -377,42 +377,42 @@ public class ChangeBack : MonoBehaviour {
 	public void UnpressTextAnd4Sprite(){
 		if (PreviousColorTxt.Equals (NonColor)) {
 			Texto.color = ColorUnpressTxt;
-			PrimeiraImagem.color = (Color)ColorUnpress;
-			SegundaImagem.color = (Color)SegundaColorUnpress;
-			TerceiraImagem.color = (Color)SegundaColorUnpress;
-			QuartaImagem.color = (Color)TerceiraColorUnpress;
+			PrimeiraImagem.color = ColorUnpress;
+			SegundaImagem.color = SegundaColorUnpress;
+			TerceiraImagem.color = SegundaColorUnpress;
+			QuartaImagem.color = TerceiraColorUnpress;
 		} else {
 			Texto.color = PreviousColorTxt;
-			PrimeiraImagem.color = (Color)PreviousColor;
-			SegundaImagem.color = (Color)PreviousSegundaColor;
-			TerceiraImagem.color = (Color)PreviousSegundaColor;
-			QuartaImagem.color = (Color)PreviousTerceiraColor;
+			PrimeiraImagem.color = PreviousColor;
+			SegundaImagem.color = PreviousSegundaColor;
+			TerceiraImagem.color = PreviousSegundaColor;
+			QuartaImagem.color = PreviousTerceiraColor;
 		}
 	}
 		//Select
 	public void SelectTextAnd4Sprite(){
 		Texto.color = ColorSelectTxt;
-		PrimeiraImagem.color = (Color) ColorSelect;
-		SegundaImagem.color = (Color) SegundaColorSelect;
-		TerceiraImagem.color = (Color) SegundaColorSelect;
-		QuartaImagem.color = (Color) TerceiraColorSelect;
+		PrimeiraImagem.color = ColorSelect;
+		SegundaImagem.color = SegundaColorSelect;
+		TerceiraImagem.color = SegundaColorSelect;
+		QuartaImagem.color = TerceiraColorSelect;
 	}
 		//Unselect
 	public void UnselectTextAnd4Sprite(){
 		Texto.color = ColorUnselectTxt;
-		PrimeiraImagem.color = (Color) ColorUnselect;
-		SegundaImagem.color = (Color) SegundaColorUnselect;
-		TerceiraImagem.color = (Color) SegundaColorUnselect;
-		QuartaImagem.color = (Color) TerceiraColorUnselect;
+		PrimeiraImagem.color = ColorUnselect;
+		SegundaImagem.color = SegundaColorUnselect;
+		TerceiraImagem.color = SegundaColorUnselect;
+		QuartaImagem.color = TerceiraColorUnselect;
 	}
 
 	//2 Sprites
 		//Press
 	public void Press2Sprite(){
-		PreviousColor = (Color32)PrimeiraImagem.color;
-		PrimeiraImagem.color = (Color) ColorPress;
-		PreviousSegundaColor = (Color32) SegundaImagem.color;
-		SegundaImagem.color = (Color) SegundaColorPress;
+		PreviousColor = PrimeiraImagem.color;
+		PrimeiraImagem.color = ColorPress;
+		PreviousSegundaColor = SegundaImagem.color;
+		SegundaImagem.color = SegundaColorPress;
 	}
 
 		//Unpress
@@ -420,63 +420,63 @@ public class ChangeBack : MonoBehaviour {
 		// Only the first image's saved colour decides whether the saved colours of the others are
 		// used as well.
 		if (PreviousColor.Equals (NonColor32)) {
-			PrimeiraImagem.color = (Color)ColorUnpress;
-			SegundaImagem.color = (Color)SegundaColorUnpress;
+			PrimeiraImagem.color = ColorUnpress;
+			SegundaImagem.color = SegundaColorUnpress;
 		} else {
-			PrimeiraImagem.color = (Color)PreviousColor;
-			SegundaImagem.color = (Color)PreviousSegundaColor;
+			PrimeiraImagem.color = PreviousColor;
+			SegundaImagem.color = PreviousSegundaColor;
 		}
 	}
 		//Select
 	public void Select2Sprite(){
-		PrimeiraImagem.color = (Color) ColorSelect;
-		SegundaImagem.color = (Color) SegundaColorSelect;
+		PrimeiraImagem.color = ColorSelect;
+		SegundaImagem.color = SegundaColorSelect;
 	}
 		//Unselect
 	public void Unselect2Sprite(){
-		PrimeiraImagem.color = (Color) ColorUnselect;
-		SegundaImagem.color = (Color) SegundaColorUnselect;
+		PrimeiraImagem.color = ColorUnselect;
+		SegundaImagem.color = SegundaColorUnselect;
 	}
 
 	//4 Sprites
 		//Press
 	public void Press4Sprite(){
-		PreviousColor = (Color32)PrimeiraImagem.color;
-		PrimeiraImagem.color = (Color) ColorPress;
-		PreviousSegundaColor = (Color32) SegundaImagem.color;
-		SegundaImagem.color = (Color) SegundaColorPress;
+		PreviousColor = PrimeiraImagem.color;
+		PrimeiraImagem.color = ColorPress;
+		PreviousSegundaColor = SegundaImagem.color;
+		SegundaImagem.color = SegundaColorPress;
 		// Here the third and fourth images share the Terceira colours, and only the fourth image's
 		// colour is saved; on release both take that saved value.
-		TerceiraImagem.color = (Color) TerceiraColorPress;
-		PreviousTerceiraColor = (Color32) QuartaImagem.color;
-		QuartaImagem.color = (Color) TerceiraColorPress;
+		TerceiraImagem.color = TerceiraColorPress;
+		PreviousTerceiraColor = QuartaImagem.color;
+		QuartaImagem.color = TerceiraColorPress;
 	}
 		//Unpress
 	public void Unpress4Sprite(){
 		if (PreviousColor.Equals (NonColor32)) {
-			PrimeiraImagem.color = (Color)ColorUnpress;
-			SegundaImagem.color = (Color)SegundaColorUnpress;
-			TerceiraImagem.color = (Color)TerceiraColorUnpress;
-			QuartaImagem.color = (Color)TerceiraColorUnpress;
+			PrimeiraImagem.color = ColorUnpress;
+			SegundaImagem.color = SegundaColorUnpress;
+			TerceiraImagem.color = TerceiraColorUnpress;
+			QuartaImagem.color = TerceiraColorUnpress;
 		} else {
-			PrimeiraImagem.color = (Color)PreviousColor;
-			SegundaImagem.color = (Color)PreviousSegundaColor;
-			TerceiraImagem.color = (Color) PreviousTerceiraColor;
-			QuartaImagem.color = (Color) PreviousTerceiraColor;
+			PrimeiraImagem.color = PreviousColor;
+			SegundaImagem.color = PreviousSegundaColor;
+			TerceiraImagem.color = PreviousTerceiraColor;
+			QuartaImagem.color = PreviousTerceiraColor;
 		}
 	}
 		//Select
 	public void Select4Sprite(){
-		PrimeiraImagem.color = (Color) ColorSelect;
-		SegundaImagem.color = (Color) SegundaColorSelect;
-		TerceiraImagem.color = (Color) TerceiraColorSelect;
-		QuartaImagem.color = (Color) TerceiraColorSelect;
+		PrimeiraImagem.color = ColorSelect;
+		SegundaImagem.color = SegundaColorSelect;
+		TerceiraImagem.color = TerceiraColorSelect;
+		QuartaImagem.color = TerceiraColorSelect;
 	}
 		//Unselect
 	public void Unselect4Sprite(){
-		PrimeiraImagem.color = (Color) ColorUnselect;
-		SegundaImagem.color = (Color) SegundaColorUnselect;
-		TerceiraImagem.color = (Color) TerceiraColorUnselect;
-		QuartaImagem.color = (Color) TerceiraColorUnselect;
+		PrimeiraImagem.color = ColorUnselect;
+		SegundaImagem.color = SegundaColorUnselect;
+		TerceiraImagem.color = TerceiraColorUnselect;
+		QuartaImagem.color = TerceiraColorUnselect;
 	}
 }
