@@ -355,13 +355,13 @@ public class oClick : MonoBehaviour
                         {
                             // From the blacksmith or salesman screen, going back to "Level Menu"
                             // is a real scene load with the loading prefab, not a fake transition.
-                            GameObject lovi = Instantiate(LoadingPrefab);
+                            GameObject loading = Instantiate(LoadingPrefab);
                             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                             {
                                 // Portuguese loading text is shrunk to 0.15 to fit "Carregando".
                                 // The same pattern repeats before every LoadScene below.
-                                lovi.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                                lovi.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                                loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                                loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                             }
 
                             ListaEcrans.Clear();
@@ -393,11 +393,11 @@ public class oClick : MonoBehaviour
                     {
                         if (ListaEcrans.Count > 0 && ListaEcrans.Peek().ToString() == "Level Menu")
                         {
-                            GameObject lovi = Instantiate(LoadingPrefab);
+                            GameObject loading = Instantiate(LoadingPrefab);
                             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                             {
-                                lovi.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                                lovi.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                                loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                                loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                             }
 
                             ListaEcrans.Clear();
@@ -1133,10 +1133,10 @@ public class oClick : MonoBehaviour
                                     BlackSmithForAudio.Play();
                                 }
 
-                                float width = UnityEngine.Random.Range(-1.5f, 2f);
-                                float height = UnityEngine.Random.Range(-2.5f, -1f);
+                                float sparkX = UnityEngine.Random.Range(-1.5f, 2f);
+                                float sparkY = UnityEngine.Random.Range(-2.5f, -1f);
                                 float t = UnityEngine.Random.Range(0, 360);
-                                Instantiate(HammerSpark, new Vector3(width, height, -2), Quaternion.Euler(0, 0, t));
+                                Instantiate(HammerSpark, new Vector3(sparkX, sparkY, -2), Quaternion.Euler(0, 0, t));
                             }
                             else
                             {
@@ -1457,19 +1457,19 @@ public class oClick : MonoBehaviour
                     GetComponent<AudioSource>().Play();
 
                     InOverMenu = true;
-                    GameObject dmbv = Instantiate(OptionsMenuPrefab); //c# way
+                    GameObject optionsMenu = Instantiate(OptionsMenuPrefab); //c# way
                     if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                     {
-                        dmbv.transform.FindChild("Text").GetComponent<TextMesh>().text = "Idioma";
-                        dmbv.transform.FindChild("Text (1)").GetComponent<TextMesh>().text = "Idioma";
+                        optionsMenu.transform.FindChild("Text").GetComponent<TextMesh>().text = "Idioma";
+                        optionsMenu.transform.FindChild("Text (1)").GetComponent<TextMesh>().text = "Idioma";
 
                         // The unselected language button is dimmed to alpha 100 out of 255. The
                         // selected one stays at full alpha.
-                        dmbv.transform.FindChild("EN").FindChild("Button").GetComponent<SpriteRenderer>().color = new Color32(255, 255, 255, 100);
+                        optionsMenu.transform.FindChild("EN").FindChild("Button").GetComponent<SpriteRenderer>().color = new Color32(255, 255, 255, 100);
                     }
                     else
                     {
-                        dmbv.transform.FindChild("PT").FindChild("Button").GetComponent<SpriteRenderer>().color = new Color32(255, 255, 255, 100);
+                        optionsMenu.transform.FindChild("PT").FindChild("Button").GetComponent<SpriteRenderer>().color = new Color32(255, 255, 255, 100);
                     }
                 }
                 else if (NomeBotaoCarregado == "PT")
@@ -1543,11 +1543,11 @@ public class oClick : MonoBehaviour
 
                     BotaoCarregado.GetComponent<Animation>().Play("UnPress");
                     NomeBotaoCarregado = string.Empty;
-                    GameObject gdg = Instantiate(LoadingPrefab);
+                    GameObject loading = Instantiate(LoadingPrefab);
                     if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                     {
-                        gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                        gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                        loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                        loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                     }
 
                     SceneManager.LoadScene("Level Menu");
@@ -1556,11 +1556,11 @@ public class oClick : MonoBehaviour
                 {
                     BotaoCarregado.GetComponent<Animation>().Play("UnPress");
                     NomeBotaoCarregado = string.Empty;
-                    GameObject gdg = Instantiate(LoadingPrefab);
+                    GameObject loading = Instantiate(LoadingPrefab);
                     if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                     {
-                        gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                        gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                        loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                        loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                     }
                         SceneManager.LoadScene("Level Menu");
                 }
@@ -1589,11 +1589,11 @@ public class oClick : MonoBehaviour
                     // armed instead.
                     if (PlayerPrefs.GetInt("HammerEx", 1000) > 0)
                     {
-                        GameObject gdg = Instantiate(LoadingPrefab);
+                        GameObject loading = Instantiate(LoadingPrefab);
                         if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                         {
-                            gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                            gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                            loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                            loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                         }
                         // A reload by build index restarts the current level with the same static
                         // level and mode.
@@ -1602,11 +1602,11 @@ public class oClick : MonoBehaviour
                     else
                     {
                         Tutorials.HammerExTutorial = true;
-                        GameObject gdg = Instantiate(LoadingPrefab);
+                        GameObject loading = Instantiate(LoadingPrefab);
                         if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                         {
-                            gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                            gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                            loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                            loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                         }
                         SceneManager.LoadScene("Level Menu");
                     }
@@ -1617,22 +1617,22 @@ public class oClick : MonoBehaviour
                     NomeBotaoCarregado = string.Empty;
                     if (PlayerPrefs.GetInt("HammerEx", 1000) > 0)
                     {
-                        GameObject gdg = Instantiate(LoadingPrefab);
+                        GameObject loading = Instantiate(LoadingPrefab);
                         if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                         {
-                            gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                            gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                            loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                            loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                         }
                         SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
                     }
                     else
                     {
                         Tutorials.HammerExTutorial = true;
-                        GameObject gdg = Instantiate(LoadingPrefab);
+                        GameObject loading = Instantiate(LoadingPrefab);
                         if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                         {
-                            gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                            gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                            loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                            loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                         }
                         SceneManager.LoadScene("Level Menu");
                     }
@@ -1665,11 +1665,11 @@ public class oClick : MonoBehaviour
                             {
                                 StartWithBlackHole = true;
         
-                                GameObject gdg = Instantiate(LoadingPrefab);
+                                GameObject loading = Instantiate(LoadingPrefab);
                                 if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                                 {
-                                    gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                                    gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                                    loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                                    loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                                 }
                                 SceneManager.LoadScene("Level Menu");
                             }
@@ -1677,11 +1677,11 @@ public class oClick : MonoBehaviour
                             {
                                 StartWithBlackHole = true;
 
-                                GameObject gdg = Instantiate(LoadingPrefab);
+                                GameObject loading = Instantiate(LoadingPrefab);
                                 if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                                 {
-                                    gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                                    gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                                    loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                                    loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                                 }
                                 SceneManager.LoadScene("Level Menu");
                             }
@@ -1692,11 +1692,11 @@ public class oClick : MonoBehaviour
                                 LevelManager.CurrentLevelPlaying++;
                                 LevelManager.InGemorCrystalMode = 0;
 
-                                GameObject gdg = Instantiate(LoadingPrefab);
+                                GameObject loading = Instantiate(LoadingPrefab);
                                 if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                                 {
-                                    gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                                    gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                                    loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                                    loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                                 }
                                 SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
                             }
@@ -1704,22 +1704,22 @@ public class oClick : MonoBehaviour
                         else
                         {
                             Tutorials.HammerExTutorial = true;
-                            GameObject gdg = Instantiate(LoadingPrefab);
+                            GameObject loading = Instantiate(LoadingPrefab);
                             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                             {
-                                gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                                gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                                loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                                loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                             }
                             SceneManager.LoadScene("Level Menu");
                         }
                     }
                     else if (PlayerPrefs.GetInt("HammerEx", 1000) > 0)
                     {
-                        GameObject gdg = Instantiate(LoadingPrefab);
+                        GameObject loading = Instantiate(LoadingPrefab);
                         if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                         {
-                            gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                            gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                            loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                            loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                         }
                         SceneManager.LoadScene("Whack The Mole");
                     }
@@ -1760,22 +1760,22 @@ public class oClick : MonoBehaviour
                         if (PlayerPrefs.GetInt("HammerEx", 1000) > 0)
                         {
                             LevelManager.InGemorCrystalMode = 1;
-                            GameObject gdg = Instantiate(LoadingPrefab);
+                            GameObject loading = Instantiate(LoadingPrefab);
                             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                             {
-                                gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                                gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                                loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                                loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                             }
                             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
                         }
                         else
                         {
                             Tutorials.HammerExTutorial = true;
-                            GameObject gdg = Instantiate(LoadingPrefab);
+                            GameObject loading = Instantiate(LoadingPrefab);
                             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                             {
-                                gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                                gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                                loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                                loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                             }
                             SceneManager.LoadScene("Level Menu");
                         }
@@ -1783,11 +1783,11 @@ public class oClick : MonoBehaviour
                     else if (PlayerPrefs.GetInt("HammerEx", 1000) > 0)
                     {
                         LevelManager.InGemorCrystalMode = 1;
-                        GameObject gdg = Instantiate(LoadingPrefab);
+                        GameObject loading = Instantiate(LoadingPrefab);
                         if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                         {
-                            gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                            gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                            loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                            loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                         }
 
                         SceneManager.LoadScene("Whack The Mole");
@@ -1813,22 +1813,22 @@ public class oClick : MonoBehaviour
                         if (PlayerPrefs.GetInt("HammerEx", 1000) > 0)
                         {
                             LevelManager.InGemorCrystalMode = 2;
-                            GameObject gdg = Instantiate(LoadingPrefab);
+                            GameObject loading = Instantiate(LoadingPrefab);
                             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                             {
-                                gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                                gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                                loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                                loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                             }
                             SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex);
                         }
                         else
                         {
                             Tutorials.HammerExTutorial = true;
-                            GameObject gdg = Instantiate(LoadingPrefab);
+                            GameObject loading = Instantiate(LoadingPrefab);
                             if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                             {
-                                gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                                gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                                loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                                loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                             }
                             SceneManager.LoadScene("Level Menu");
                         }
@@ -1836,11 +1836,11 @@ public class oClick : MonoBehaviour
                     else if (PlayerPrefs.GetInt("HammerEx", 1000) > 0)
                     {
                         LevelManager.InGemorCrystalMode = 2;
-                        GameObject gdg = Instantiate(LoadingPrefab);
+                        GameObject loading = Instantiate(LoadingPrefab);
                         if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                         {
-                            gdg.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
-                            gdg.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
+                            loading.transform.FindChild("Text").localScale = new Vector3(0.15f, 0.15f, 1);
+                            loading.transform.FindChild("Text").GetComponent<TextMesh>().text = "Carregando";
                         }
 
                         SceneManager.LoadScene("Whack The Mole");
@@ -2027,12 +2027,12 @@ public class oClick : MonoBehaviour
                   {{ "Tendency", "LifetimeHammer" }});
                     // Despite its name, this branch opens the remove-ads popup, which carries the
                     // lifetime-hammer text.
-                    GameObject lolo = Instantiate(RemoveAdsPrefab);
+                    GameObject removeAdsPopUp = Instantiate(RemoveAdsPrefab);
                     if (PlayerPrefs.GetString("Language", "English") == "Portuguese")
                     {
-                        lolo.transform.FindChild("Box1").FindChild("Spark").FindChild("Remove Ads").GetComponent<TextMesh>().text = "Remover Publicidade?";
-                        lolo.transform.FindChild("Box1").FindChild("Spark").FindChild("Remove Ads").localScale = new Vector3(0.01f, 0.01f, 1);
-                        lolo.transform.FindChild("Box1").FindChild("Spark (2)").FindChild("Spark (1)").FindChild("Remove Ads").GetComponent<TextMesh>().text = "+ Martelo vitalício ?";
+                        removeAdsPopUp.transform.FindChild("Box1").FindChild("Spark").FindChild("Remove Ads").GetComponent<TextMesh>().text = "Remover Publicidade?";
+                        removeAdsPopUp.transform.FindChild("Box1").FindChild("Spark").FindChild("Remove Ads").localScale = new Vector3(0.01f, 0.01f, 1);
+                        removeAdsPopUp.transform.FindChild("Box1").FindChild("Spark (2)").FindChild("Spark (1)").FindChild("Remove Ads").GetComponent<TextMesh>().text = "+ Martelo vitalício ?";
                     }
                 }
                 else if (NomeBotaoCarregado == "BUY_RemoveAds")
@@ -2066,60 +2066,60 @@ public class oClick : MonoBehaviour
                     // Both restore calls are passed null. Their returned counts pick one of four
                     // message variants, and any non-zero count is shown in quotes.
                     int consumables = InAppPurchase.RestoreConsumed(null);
-                    int houses = InAppPurchase.RestoreProducts(null);
+                    int blackHoles = InAppPurchase.RestoreProducts(null);
 
-                    GameObject lili = Instantiate(RestorePopUpPrefab);
-                    if (consumables != 0 && houses != 0)
+                    GameObject restorePopUp = Instantiate(RestorePopUpPrefab);
+                    if (consumables != 0 && blackHoles != 0)
                     {
                         // Any language other than "English" gets the Portuguese text here.
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            lili.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestored\n\n'" + houses + "' Blackholes\nRestored";
-                            lili.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestored\n\n'" + houses + "' Blackholes\nRestored";
+                            restorePopUp.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestored\n\n'" + blackHoles + "' Blackholes\nRestored";
+                            restorePopUp.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestored\n\n'" + blackHoles + "' Blackholes\nRestored";
                         }
                         else
                         {
-                            lili.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestauradas\n\n'" + houses + "' Buracos Negros\nRestaurados";
-                            lili.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestauradas\n\n'" + houses + "' Buracos Negros\nRestaurados";
+                            restorePopUp.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestauradas\n\n'" + blackHoles + "' Buracos Negros\nRestaurados";
+                            restorePopUp.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestauradas\n\n'" + blackHoles + "' Buracos Negros\nRestaurados";
                         }
                     }
-                    else if (consumables != 0 && houses == 0)
+                    else if (consumables != 0 && blackHoles == 0)
                     {
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            lili.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestored\n";
-                            lili.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestored\n";
+                            restorePopUp.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestored\n";
+                            restorePopUp.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestored\n";
                         }
                         else
                         {
-                            lili.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestauradas\n";
-                            lili.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestauradas\n";
+                            restorePopUp.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestauradas\n";
+                            restorePopUp.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + consumables + "' Bananas\nRestauradas\n";
                         }
                     }
-                    else if (consumables == 0 && houses != 0)
+                    else if (consumables == 0 && blackHoles != 0)
                     {
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            lili.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + houses + "' Blackholes\nRestored";
-                            lili.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + houses + "' Blackholes\nRestored";
+                            restorePopUp.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + blackHoles + "' Blackholes\nRestored";
+                            restorePopUp.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + blackHoles + "' Blackholes\nRestored";
                         }
                         else
                         {
-                            lili.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + houses + "' Buracos Negros\nRestaurados";
-                            lili.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + houses + "' Buracos Negros\nRestaurados";
+                            restorePopUp.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'" + blackHoles + "' Buracos Negros\nRestaurados";
+                            restorePopUp.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'" + blackHoles + "' Buracos Negros\nRestaurados";
                         }
                     }
-                    else if (consumables == 0 && houses == 0)
+                    else if (consumables == 0 && blackHoles == 0)
                     {
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            lili.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'0' Products\nRestored";
-                            lili.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'0' Products\nRestored";
+                            restorePopUp.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'0' Products\nRestored";
+                            restorePopUp.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'0' Products\nRestored";
                         }
                         else
                         {
-                            lili.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'0' Produtos\nRestaurados";
-                            lili.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'0' Produtos\nRestaurados";
+                            restorePopUp.transform.FindChild("TextMessage (1)").GetComponentInChildren<TextMesh>().text = "'0' Produtos\nRestaurados";
+                            restorePopUp.transform.FindChild("TextMessage (2)").GetComponentInChildren<TextMesh>().text = "'0' Produtos\nRestaurados";
                         }
                     }
                 }
