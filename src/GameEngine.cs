@@ -228,9 +228,9 @@ public class GameEngine : MonoBehaviour {
                 // A random animation speed between 0.1 and 1, shared by the back and front parts
                 // of the hole. It keeps the two in sync with each other while the holes drift out
                 // of phase with one another.
-                float AnimationDelay = Random.Range(0.1f, 1);
-                NewHole.transform.FindChild("HoleBack").GetComponent<Animation>()["Hole2"].speed = AnimationDelay;
-                NewHole.transform.FindChild("HoleFront").GetComponent<Animation>()["Hole2Front"].speed = AnimationDelay;
+                float AnimationSpeed = Random.Range(0.1f, 1);
+                NewHole.transform.FindChild("HoleBack").GetComponent<Animation>()["Hole2"].speed = AnimationSpeed;
+                NewHole.transform.FindChild("HoleFront").GetComponent<Animation>()["Hole2Front"].speed = AnimationSpeed;
 
                 // The old hole is destroyed before its slot is reassigned. The new one takes the
                 // same array index and position.
@@ -382,13 +382,13 @@ public class GameEngine : MonoBehaviour {
             IndicatorCount = 0;
 
             //carregar dados
-            GameObject GameShakeMoreTime = Resources.Load <GameObject>("Other Stuff/TRONCOS");
-            GameObject GameShakeMoreTime1 = Instantiate<GameObject>(GameShakeMoreTime);
+            GameObject TroncosPrefab = Resources.Load <GameObject>("Other Stuff/TRONCOS");
+            GameObject Troncos = Instantiate<GameObject>(TroncosPrefab);
             //Show TimeToScore
             TheBoss.transform.FindChild("TimeToScore").transform.position = new Vector3((Camera.main.aspect - (4f / 3f)) / (16f / 9f - 4f / 3f) * (TheBoss.transform.FindChild("TimeToScore").transform.position.x - 2.2f - TheBoss.transform.FindChild("TimeToScore").transform.position.x) + TheBoss.transform.FindChild("TimeToScore").transform.position.x, TheBoss.transform.FindChild("TimeToScore").transform.position.y, 5);
             // Reparented so the label follows the TRONCOS object and no longer moves with the
             // boss.
-            TheBoss.transform.FindChild("TimeToScore").SetParent(GameShakeMoreTime1.transform);
+            TheBoss.transform.FindChild("TimeToScore").SetParent(Troncos.transform);
 
             GameObject PostShock = Resources.Load <GameObject>("Other Stuff/Post Shock");
             // The instance is not kept here. Boss2SHOCKED later finds its "Post Shock1/2/3"
@@ -762,15 +762,15 @@ public class GameEngine : MonoBehaviour {
         {
             // Hole 9: x = -6 + 27 % 15 = 6, y = 1.7 - 1.8 = -0.1, z = -1.
             int i = 9;
-            float VarTimer = -6;
-            float VarJunk = 1.7f;
-            float VarRecover = 0;
+            float StartX = -6;
+            float StartY = 1.7f;
+            float StartZ = 0;
             // Marked as a big mole (3) before spawning, so the spawner treats the hole as taken.
             Buracos[i] = 3;
             GameObject Mob = MonoBehaviour.Instantiate(BigMole,
-                new Vector3(VarTimer + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
-                VarJunk - 1.8f * Mathf.Floor(i / 5f),
-                VarRecover - 1 * Mathf.Floor(i / 5)),
+                new Vector3(StartX + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
+                StartY - 1.8f * Mathf.Floor(i / 5f),
+                StartZ - 1 * Mathf.Floor(i / 5)),
                 Quaternion.identity);
             BuracosMobs[i] = Mob;
             Animacao Anim = Mob.GetComponent<Animacao>();
@@ -783,14 +783,14 @@ public class GameEngine : MonoBehaviour {
         {
             // Hole 16: x = -6 + 48 % 15 + 3 * floor(16/15) = 0, y = 1.7 - 1.8 * 3 = -3.7, z = -3.
             int i = 16;
-            float VarTimer = -6;
-            float VarJunk = 1.7f;
-            float VarRecover = 0;
+            float StartX = -6;
+            float StartY = 1.7f;
+            float StartZ = 0;
             Buracos[i] = 8;
             GameObject Mob = MonoBehaviour.Instantiate(LightningBanana,
-                new Vector3(VarTimer + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
-                VarJunk - 1.8f * Mathf.Floor(i / 5f),
-                VarRecover - 1 * Mathf.Floor(i / 5)),
+                new Vector3(StartX + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
+                StartY - 1.8f * Mathf.Floor(i / 5f),
+                StartZ - 1 * Mathf.Floor(i / 5)),
                 Quaternion.identity);
             BuracosMobs[i] = Mob;
             Animacao Anim = Mob.GetComponent<Animacao>();
@@ -807,16 +807,16 @@ public class GameEngine : MonoBehaviour {
                 //colocar mole 1 comum, 1 ultra rapida e uma gigante
                 //mole comum
                 int i = 0;
-                float VarTimer = -6;
-                float VarJunk = 1.7f;
-                float VarRecover = 0;
+                float StartX = -6;
+                float StartY = 1.7f;
+                float StartZ = 0;
                 // The fast and giant moles below also write 1 here, not 7 or 3. Any code that
                 // checks Buracos sees all three as ordinary mole slots.
                 Buracos[i] = 1;
                 GameObject Mob = MonoBehaviour.Instantiate(Mole,
-                    new Vector3(VarTimer + (i*3)%(15f) + 3f*Mathf.Floor(i/15f),
-                    VarJunk - 1.8f*Mathf.Floor(i/5f),
-                    VarRecover -1*Mathf.Floor(i/5)),
+                    new Vector3(StartX + (i*3)%(15f) + 3f*Mathf.Floor(i/15f),
+                    StartY - 1.8f*Mathf.Floor(i/5f),
+                    StartZ -1*Mathf.Floor(i/5)),
                     Quaternion.identity);
                 BuracosMobs[i] = Mob;
                 Animacao Anim = Mob.GetComponent<Animacao>();
@@ -825,14 +825,14 @@ public class GameEngine : MonoBehaviour {
                 Anim.TimerRecuperaBuraco = 1;
                 //ultra rapida
                 i = 5;
-                VarTimer = -6;
-                VarJunk = 1.7f;
-                VarRecover = 0;
+                StartX = -6;
+                StartY = 1.7f;
+                StartZ = 0;
                 Buracos[i] = 1;
                 Mob = MonoBehaviour.Instantiate(FastMole,
-                    new Vector3(VarTimer + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
-                    VarJunk - 1.8f * Mathf.Floor(i / 5f),
-                    VarRecover - 1 * Mathf.Floor(i / 5)),
+                    new Vector3(StartX + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
+                    StartY - 1.8f * Mathf.Floor(i / 5f),
+                    StartZ - 1 * Mathf.Floor(i / 5)),
                     Quaternion.identity);
                 BuracosMobs[i] = Mob;
                 Anim = Mob.GetComponent<Animacao>();
@@ -841,14 +841,14 @@ public class GameEngine : MonoBehaviour {
                 Anim.TimerRecuperaBuraco = 1;
                 //gigante
                 i = 15;
-                VarTimer = -6;
-                VarJunk = 1.7f;
-                VarRecover = 0;
+                StartX = -6;
+                StartY = 1.7f;
+                StartZ = 0;
                 Buracos[i] = 1;
                 Mob = MonoBehaviour.Instantiate(BigMole,
-                    new Vector3(VarTimer + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
-                    VarJunk - 1.8f * Mathf.Floor(i / 5f),
-                    VarRecover - 1 * Mathf.Floor(i / 5)),
+                    new Vector3(StartX + (i * 3) % (15f) + 3f * Mathf.Floor(i / 15f),
+                    StartY - 1.8f * Mathf.Floor(i / 5f),
+                    StartZ - 1 * Mathf.Floor(i / 5)),
                     Quaternion.identity);
                 BuracosMobs[i] = Mob;
                 Anim = Mob.GetComponent<Animacao>();
@@ -1080,9 +1080,9 @@ public class GameEngine : MonoBehaviour {
                     }
 
                     // Gives 1–4: bottom left, bottom right, top left, top right.
-                    int value2 = Random.Range(1, 5);
+                    int Corner = Random.Range(1, 5);
                     bool Exception = false;
-                    if (value2 == 1)
+                    if (Corner == 1)
                     {
 						// If either button already sits on the chosen corner, the move is skipped
 						// and the two buttons trade places instead, so they never overlap.
@@ -1097,7 +1097,7 @@ public class GameEngine : MonoBehaviour {
                         	Button.GetComponent<BoxCollider2D>().offset = new Vector2(-1.6f, -0.1f);
 						}
                     }
-                    else if (value2 == 2)
+                    else if (Corner == 2)
                     {
                         if (HammerButton.transform.localPosition == new Vector3(5.7f, -3.8f, -1) || NetButton.transform.localPosition == new Vector3(5.7f, -3.8f, -1))
                         {
@@ -1109,7 +1109,7 @@ public class GameEngine : MonoBehaviour {
                         	Button.GetComponent<BoxCollider2D>().offset = new Vector2(1.6f, -0.1f);
 						}
                     }
-                    else if (value2 == 3)
+                    else if (Corner == 3)
                     {
 						if (HammerButton.transform.localPosition == new Vector3(-5.7f, 1.5f, -1) || NetButton.transform.localPosition == new Vector3(-5.7f, 1.5f, -1))
 						{
@@ -1121,7 +1121,7 @@ public class GameEngine : MonoBehaviour {
                         	Button.GetComponent<BoxCollider2D>().offset = new Vector2(-1.6f, -0.1f);
 						}
                     }
-                    else if (value2 == 4)
+                    else if (Corner == 4)
                     {
                         if (HammerButton.transform.localPosition == new Vector3(5.7f, 1.5f, -1) || NetButton.transform.localPosition == new Vector3(5.7f, 1.5f, -1))
                         {
@@ -1218,9 +1218,9 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
-                        Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
-                        Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
+                        GameObject NewBomb = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
+                        NewBomb.GetComponent<MiniAnimBomb>().YDestination = YY;
+                        NewBomb.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
 
                     BombTimers = 1;
@@ -1239,9 +1239,9 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
-                        Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
-                        Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
+                        GameObject NewBomb = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
+                        NewBomb.GetComponent<MiniAnimBomb>().YDestination = YY;
+                        NewBomb.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
                     BombTimers = 2;
                 }
@@ -1259,9 +1259,9 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
-                        Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
-                        Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
+                        GameObject NewBomb = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
+                        NewBomb.GetComponent<MiniAnimBomb>().YDestination = YY;
+                        NewBomb.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
                     BombTimers = 3;
                 }
@@ -1284,9 +1284,9 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
-                        Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
-                        Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
+                        GameObject NewBomb = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
+                        NewBomb.GetComponent<MiniAnimBomb>().YDestination = YY;
+                        NewBomb.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
 
                     BombTimers = 1;
@@ -1305,9 +1305,9 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
-                        Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
-                        Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
+                        GameObject NewBomb = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
+                        NewBomb.GetComponent<MiniAnimBomb>().YDestination = YY;
+                        NewBomb.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
                     BombTimers = 2;
                 }
@@ -1325,9 +1325,9 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
-                        Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
-                        Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
+                        GameObject NewBomb = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
+                        NewBomb.GetComponent<MiniAnimBomb>().YDestination = YY;
+                        NewBomb.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
                     BombTimers = 3;
                 }
@@ -1345,9 +1345,9 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
-                        Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
-                        Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
+                        GameObject NewBomb = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
+                        NewBomb.GetComponent<MiniAnimBomb>().YDestination = YY;
+                        NewBomb.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
                     BombTimers = 4;
                 }
@@ -1365,9 +1365,9 @@ public class GameEngine : MonoBehaviour {
                         float YY = Random.Range(-1.5f, 0.2f);
                         int Angles = Random.Range(0, 360);
 
-                        GameObject Remove = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
-                        Remove.GetComponent<MiniAnimBomb>().YDestination = YY;
-                        Remove.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
+                        GameObject NewBomb = Instantiate(Bomb, new Vector3(XX, 7f, -i), Quaternion.Euler(new Vector3(0, 0, Angles)));
+                        NewBomb.GetComponent<MiniAnimBomb>().YDestination = YY;
+                        NewBomb.GetComponent<MiniAnimBomb>().TimerToBegin = i / 7f; //decrescente a 1 cada segundo
                     }
                     BombTimers = 5;
                 }
@@ -1523,7 +1523,7 @@ public class GameEngine : MonoBehaviour {
 
             else if (LevelManager.CurrentLevelPlaying == 30)
             {
-                int CreateLightningNow = 0;
+                int NextPoints = 0;
 
                 if (LaughCount == 0 && HUDManager.SCORE >= 2500 && nextpointsforboss2 == 2500) // Emerald
                 {
@@ -1531,70 +1531,70 @@ public class GameEngine : MonoBehaviour {
                     // CreateLightningBanana makes the next spawn a lightning banana. If every hole
                     // is full, CriaMoleOrBanana retries every second until one frees up.
                     CriaMoleOrBanana();
-                    CreateLightningNow = 4700;
+                    NextPoints = 4700;
                     LaughCount++;
                 }
                 else if (LaughCount == 1 && HUDManager.SCORE >= 4700 && nextpointsforboss2 == 4700) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 7500;
+                    NextPoints = 7500;
                     LaughCount++;
                 }
                 else if (LaughCount == 2 && HUDManager.SCORE >= 7500 && nextpointsforboss2 == 7500) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 11000;
+                    NextPoints = 11000;
                     LaughCount++;
                 }
                 else if (LaughCount == 3 && HUDManager.SCORE >= 11000 && nextpointsforboss2 == 11000) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 17400;
+                    NextPoints = 17400;
                     LaughCount++;
                 }
                 else if (LaughCount == 4 && HUDManager.SCORE >= 17400 && nextpointsforboss2 == 17400) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 20000;
+                    NextPoints = 20000;
                     LaughCount++;
                 }
                 else if (LaughCount == 6 && HUDManager.SCORE >= 20000 && nextpointsforboss2 == 20000) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 21000;
+                    NextPoints = 21000;
                     LaughCount++;
                 }
                 else if (LaughCount == 7 && HUDManager.SCORE >= 21000 && nextpointsforboss2 == 21000) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 24800;
+                    NextPoints = 24800;
                     LaughCount++;
                 }
                 else if (LaughCount == 8 && HUDManager.SCORE >= 24800 && nextpointsforboss2 == 24800) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 29000;
+                    NextPoints = 29000;
                     LaughCount++;
                 }
                 else if (LaughCount == 9 && HUDManager.SCORE >= 29000 && nextpointsforboss2 == 29000) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 36300;
+                    NextPoints = 36300;
                     LaughCount++;
                 }
                 else if (LaughCount == 10 && HUDManager.SCORE >= 36300 && nextpointsforboss2 == 36300) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 39100;
+                    NextPoints = 39100;
                     LaughCount++;
                 }
 
@@ -1602,28 +1602,28 @@ public class GameEngine : MonoBehaviour {
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 41900;
+                    NextPoints = 41900;
                     LaughCount++;
                 }
                 else if (LaughCount == 13 && HUDManager.SCORE >= 41900 && nextpointsforboss2 == 41900) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 47200;
+                    NextPoints = 47200;
                     LaughCount++;
                 }
                 else if (LaughCount == 14 && HUDManager.SCORE >= 47200 && nextpointsforboss2 == 47200) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 52700;
+                    NextPoints = 52700;
                     LaughCount++;
                 }
                 else if (LaughCount == 15 && HUDManager.SCORE >= 52700 && nextpointsforboss2 == 52700) // Diamante
                 {
                     CreateLightningBanana = true;
                     CriaMoleOrBanana();
-                    CreateLightningNow = 68000;
+                    NextPoints = 68000;
                     LaughCount++;
                 }
                 else if (LaughCount == 16 && HUDManager.SCORE >= 68000 && nextpointsforboss2 == 68000) // Diamante
@@ -1633,7 +1633,7 @@ public class GameEngine : MonoBehaviour {
                     LaughCount = LaughCount + 1;
                     // 1000000 marks the last milestone. It only re-arms the shock reward and
                     // leaves the target text and nextpointsforboss2 unchanged.
-                    CreateLightningNow = 1000000;
+                    NextPoints = 1000000;
                 }
                 else if (LaughCount == 18)
                 {
@@ -1643,13 +1643,13 @@ public class GameEngine : MonoBehaviour {
                 }
 
 
-                if (CreateLightningNow == 1000000)
+                if (NextPoints == 1000000)
                 {
                     lightningbananaalreadycalled = false;
                 }
-                else if (CreateLightningNow != 0)
+                else if (NextPoints != 0)
                 {
-                    nextpointsforboss2 = CreateLightningNow;
+                    nextpointsforboss2 = NextPoints;
 
                     if (PlayerPrefs.GetString("Language", "English") == "English")
                     {
@@ -1755,9 +1755,9 @@ public class GameEngine : MonoBehaviour {
 
             GameObject WhatWeInstantiate = null;
             //RESPECTIVE STARTUP XYZ
-            float VarJunk1 = -6;
-            float VarJunk2 = 1.7f;
-            float VarJunk3 = 0;
+            float StartX = -6;
+            float StartY = 1.7f;
+            float StartZ = 0;
 
             // before random to overide, and the m to check probabilities
             int MoleType = 1; //MoleType 1 = Mole
@@ -1771,9 +1771,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -1782,9 +1782,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = -2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(CrystalPiece,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -1800,9 +1800,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -1811,9 +1811,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 3;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(BigMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -1822,9 +1822,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = -3;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Hammer,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -1838,9 +1838,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -1849,9 +1849,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 3;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(BigMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -1860,9 +1860,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -1871,9 +1871,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 4;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(TripleBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -1888,9 +1888,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -1899,9 +1899,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 7;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(FastMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -1910,9 +1910,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 5;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Minion,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -1921,9 +1921,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = -3;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Hammer,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -1932,9 +1932,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 8;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(LightningBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -1949,9 +1949,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -1960,9 +1960,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 7;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(FastMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -1971,9 +1971,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 5;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Minion,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -1982,9 +1982,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = -2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(CrystalPiece,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -1993,9 +1993,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 8;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(LightningBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2006,9 +2006,9 @@ public class GameEngine : MonoBehaviour {
                 // The tutorial level only ever spawns bananas.
                 Buracos[holewheretoinstantiate] = 2;
                 WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                    new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                    VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                    VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                    new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                    StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                    StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                     Quaternion.identity);
                 BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
             }
@@ -2021,9 +2021,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2032,9 +2032,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2050,9 +2050,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2061,9 +2061,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2072,9 +2072,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 4;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(TripleBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2089,9 +2089,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2100,9 +2100,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 3;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(BigMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2111,9 +2111,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2122,9 +2122,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 4;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(TripleBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2139,9 +2139,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2150,9 +2150,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 3;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(BigMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2161,9 +2161,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 5;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Minion,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2172,9 +2172,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2183,9 +2183,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 4;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(TripleBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2194,9 +2194,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 6;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(RottenBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2211,9 +2211,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2222,9 +2222,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 3;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(BigMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2233,9 +2233,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2244,9 +2244,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 4;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(TripleBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2261,9 +2261,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2272,9 +2272,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2283,9 +2283,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 4;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(TripleBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2294,9 +2294,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 5;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Minion,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2305,9 +2305,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 6;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(RottenBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2322,9 +2322,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2333,9 +2333,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2344,9 +2344,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 4;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(TripleBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2355,9 +2355,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 5;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Minion,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2366,9 +2366,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 7;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(FastMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2383,9 +2383,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2394,9 +2394,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 7;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(FastMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2405,9 +2405,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 5;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Minion,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2416,9 +2416,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2427,9 +2427,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 8;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(LightningBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2444,9 +2444,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2455,9 +2455,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 7;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(FastMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2466,9 +2466,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 9;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(FakeBananaMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2477,9 +2477,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 5;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Minion,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2488,9 +2488,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2499,9 +2499,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 8;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(LightningBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2516,9 +2516,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 1;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Novos += 1;
@@ -2527,9 +2527,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 9;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(FakeBananaMole,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2538,9 +2538,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 5;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Minion,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2549,9 +2549,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 2;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1;
@@ -2560,9 +2560,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 8;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(LightningBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     Nratos += 1; //Nratos conta tudo os que estão fora
@@ -2576,9 +2576,9 @@ public class GameEngine : MonoBehaviour {
                 {
                     Buracos[holewheretoinstantiate] = 8;
                     WhatWeInstantiate = MonoBehaviour.Instantiate(LightningBanana,
-                        new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                        VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                        VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                        new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                        StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                        StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                         Quaternion.identity);
                     BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                     CreateLightningBanana = false;
@@ -2591,9 +2591,9 @@ public class GameEngine : MonoBehaviour {
                     {
                         Buracos[holewheretoinstantiate] = 1;
                         WhatWeInstantiate = MonoBehaviour.Instantiate(Mole,
-                            new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                            VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                            VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                            new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                            StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                            StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                             Quaternion.identity);
                         BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                         Novos += 1;
@@ -2602,9 +2602,9 @@ public class GameEngine : MonoBehaviour {
                     {
                         Buracos[holewheretoinstantiate] = 7;
                         WhatWeInstantiate = MonoBehaviour.Instantiate(FastMole,
-                            new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                            VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                            VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                            new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                            StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                            StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                             Quaternion.identity);
                         BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                         Novos += 1;
@@ -2613,9 +2613,9 @@ public class GameEngine : MonoBehaviour {
                     {
                         Buracos[holewheretoinstantiate] = 9;
                         WhatWeInstantiate = MonoBehaviour.Instantiate(FakeBananaMole,
-                            new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                            VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                            VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                            new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                            StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                            StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                             Quaternion.identity);
                         BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                         Nratos += 1;
@@ -2624,9 +2624,9 @@ public class GameEngine : MonoBehaviour {
                     {
                         Buracos[holewheretoinstantiate] = 5;
                         WhatWeInstantiate = MonoBehaviour.Instantiate(Minion,
-                            new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                            VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                            VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                            new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                            StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                            StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                             Quaternion.identity);
                         BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                         Nratos += 1;
@@ -2635,9 +2635,9 @@ public class GameEngine : MonoBehaviour {
                     {
                         Buracos[holewheretoinstantiate] = 2;
                         WhatWeInstantiate = MonoBehaviour.Instantiate(Banana,
-                            new Vector3(VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
-                            VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
-                            VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
+                            new Vector3(StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f),
+                            StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f),
+                            StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5)),
                             Quaternion.identity);
                         BuracosMobs[holewheretoinstantiate] = WhatWeInstantiate;
                         Nratos += 1;
@@ -2783,19 +2783,19 @@ public class GameEngine : MonoBehaviour {
                 }
             }
 
-            float VarJunk1 = -6;
-            float VarJunk2 = 1.7f;
-            float VarJunk3 = 0;
+            float StartX = -6;
+            float StartY = 1.7f;
+            float StartZ = 0;
 
             // -4 marks the hole as holding a rock, so nothing else spawns there until the rock
             // frees it.
             Buracos[holewheretoinstantiate] = -4;
             BuracosMobs[holewheretoinstantiate] = RockInstantiat;
 
-            RockInstantiat.GetComponent<MiniSmallRock>().XFallStart = (VarJunk1 + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f));
+            RockInstantiat.GetComponent<MiniSmallRock>().XFallStart = (StartX + (holewheretoinstantiate * 3) % (15f) + 3f * Mathf.Floor(holewheretoinstantiate / 15f));
             // Lands 0.6 above the hole's mob position.
-            RockInstantiat.GetComponent<MiniSmallRock>().YDestination = (VarJunk2 - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f) + 0.6f);
-            RockInstantiat.GetComponent<MiniSmallRock>().ZFallStart = (VarJunk3 - 1 * Mathf.Floor(holewheretoinstantiate / 5));
+            RockInstantiat.GetComponent<MiniSmallRock>().YDestination = (StartY - 1.8f * Mathf.Floor(holewheretoinstantiate / 5f) + 0.6f);
+            RockInstantiat.GetComponent<MiniSmallRock>().ZFallStart = (StartZ - 1 * Mathf.Floor(holewheretoinstantiate / 5));
 
             MiniSmallRock Anim = RockInstantiat.GetComponent<MiniSmallRock>();
             Anim.i = holewheretoinstantiate;
@@ -2877,8 +2877,8 @@ public class GameEngine : MonoBehaviour {
 
         if (boss1fire == 1)
         {
-            GameObject fire1 = Resources.Load<GameObject>("Other Stuff/Fire Effect 1");
-            GameObject fire2 = Instantiate<GameObject>(fire1);
+            GameObject FirePrefab = Resources.Load<GameObject>("Other Stuff/Fire Effect 1");
+            GameObject fire2 = Instantiate<GameObject>(FirePrefab);
 
             TheBoss.GetComponent<AudioSource>().PlayOneShot(FireSound);
             Invoke("MoreFireSound", 0.5f);
@@ -2890,8 +2890,8 @@ public class GameEngine : MonoBehaviour {
         }
         else if (boss1fire == 2)
         {
-            GameObject fire1 = Resources.Load<GameObject>("Other Stuff/Fire Effect 2");
-            GameObject fire3 = Instantiate<GameObject>(fire1);
+            GameObject FirePrefab = Resources.Load<GameObject>("Other Stuff/Fire Effect 2");
+            GameObject fire3 = Instantiate<GameObject>(FirePrefab);
 
             TheBoss.GetComponent<AudioSource>().PlayOneShot(FireSound);
             Invoke("MoreFireSound", 0.5f);
@@ -2908,8 +2908,8 @@ public class GameEngine : MonoBehaviour {
         }
         else if (boss1fire == 3)
         {
-            GameObject fire1 = Resources.Load<GameObject>("Other Stuff/Fire Effect 3");
-            GameObject fire4 = Instantiate<GameObject>(fire1);
+            GameObject FirePrefab = Resources.Load<GameObject>("Other Stuff/Fire Effect 3");
+            GameObject fire4 = Instantiate<GameObject>(FirePrefab);
 
             TheBoss.GetComponent<AudioSource>().PlayOneShot(FireSound);
             Invoke("MoreFireSound", 0.5f);
