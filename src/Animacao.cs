@@ -138,18 +138,18 @@ public class Animacao : MonoBehaviour
 
 								// Assumes 18 holes. Each occupied hole (code not 0) is subtracted,
 								// so the result is the count of empty holes.
-								int NumberHolesClosed = 18;
+								int NumberHolesEmpty = 18;
 
 								for (int i = 0; i <= GameEngine.Buracos.Length - 1; i++) { //SE TODOS ESTIVEREM FECHADOS MANTÉM-SE
 
 									if (GameEngine.Buracos [i] != 0) { //SE N ESTÁ NULO (vazio)
-										NumberHolesClosed--;
+										NumberHolesEmpty--;
 									}
 								}
 
 								// If no hole is empty, the creature stays put and tries again 0.6
 								// s later.
-								if (NumberHolesClosed > 0) { //SE AINDA TENHO BURACOS EM QUE DÁ PARA ME MOVIMENTAR
+								if (NumberHolesEmpty > 0) { //SE AINDA TENHO BURACOS EM QUE DÁ PARA ME MOVIMENTAR
 
 
 									//INSTANCIA O EFEITO DE MOVIMENTO DO ORELHUDO
@@ -157,11 +157,11 @@ public class Animacao : MonoBehaviour
 
 									// Random.Range on ints excludes the upper bound, so this gives
 									// 1..empty count. For example, 3 empty holes give 1, 2 or 3.
-									int NewHolePosition = Random.Range (1, NumberHolesClosed + 1); //SELECIONA-ME O BURACO QUE EU VOU MUDAR
+									int NewHolePosition = Random.Range (1, NumberHolesEmpty + 1); //SELECIONA-ME O BURACO QUE EU VOU MUDAR
 
 									int ContadorNULLBURACOS = 0;
 									int NovoBuraco = 0;
-									//EX: NumberHolesClosed = 2, LOGO NewHolePosition DÁ ALEATORIAMENTE 1 OU 2 = QUAL BURACO VAZIO QUER QUE EU ME MUTE
+									//EX: NumberHolesEmpty = 2, LOGO NewHolePosition DÁ ALEATORIAMENTE 1 OU 2 = QUAL BURACO VAZIO QUER QUE EU ME MUTE
 
 									for (NovoBuraco = 0; NovoBuraco <= GameEngine.Buracos.Length - 1; NovoBuraco++) {
 										if (GameEngine.Buracos [NovoBuraco] == 0) {
@@ -1236,7 +1236,7 @@ public class Animacao : MonoBehaviour
 
 
 
-		Color x = new Color (0f, 0, 0); //COR
+		Color ScoreColor = new Color (0f, 0, 0); //COR
 
 		if (Sinal) {
 			if (GameEngine.LightningBananaTimer > 0) {
@@ -1446,12 +1446,12 @@ public class Animacao : MonoBehaviour
 			}
 
 			// Green for a gain, red for a loss.
-			x = new Color32 (0, 200, 0, 255);
+			ScoreColor = new Color32 (0, 200, 0, 255);
 
 		} else {
 			HUDManager.SCORE = HUDManager.SCORE - hudScore;
 			Scoring = "-" + hudScore;
-			x = new Color32 (255, 0, 0, 255);
+			ScoreColor = new Color32 (255, 0, 0, 255);
 		}
 
 		// SE EXISTE UM PRINT JÁ CRIADO, DESTROIO
@@ -1465,7 +1465,7 @@ public class Animacao : MonoBehaviour
 		//CRIO O SCORE ÀQUELE RESPECTIVO BURACO
 		ScoringTheScoreHUD = Instantiate (ScoreHUD, new Vector3 (transform.position.x, transform.position.y, transform.position.z - 5), Quaternion.identity);
 
-		ScoringTheScoreHUD.GetComponent<MiniTextMesh> ().ChangeValue (x, Scoring);
+		ScoringTheScoreHUD.GetComponent<MiniTextMesh> ().ChangeValue (ScoreColor, Scoring);
 
 		//SE PANQUEI COM A REDE (sinal =true) CRIO A BANANINHA INDIVIUAL
 		if (GameEngine.Buracos [Posicao] == 2 || GameEngine.Buracos [Posicao] == 4) {
