@@ -21,7 +21,7 @@ public class Tutorials : MonoBehaviour
     float Action;
     public int FastRead;
     public Animator CameraShake;
-    GameObject tempobject, Great, FireHammerStrike, BigPuff, MoleMotherDead;
+    GameObject CurrentBallon, Great, FireHammerStrike, BigPuff, MoleMotherDead;
     public GameObject NetShine;
 
     /// <summary>
@@ -365,14 +365,14 @@ public class Tutorials : MonoBehaviour
                     PlayerPrefs.SetInt("ToolsDiscovered", 2);
                     TutorialWithMob = true;
                     TutorialFinished = false;
-                    tempobject = Instantiate(ToolTutorialBallon, new Vector3(1.8f, 0.5f, -14f), Quaternion.identity);
+                    CurrentBallon = Instantiate(ToolTutorialBallon, new Vector3(1.8f, 0.5f, -14f), Quaternion.identity);
                     if (PlayerPrefs.GetString("Language", "English") == "English")
                     {
-                        StartCoroutine(TypeText("We unlocked the\n2nd Power-Up,\nthe Lightning Storm!", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                        StartCoroutine(TypeText("We unlocked the\n2nd Power-Up,\nthe Lightning Storm!", CurrentBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), CurrentBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                     }
                     else
                     {
-                        StartCoroutine(TypeText("Desbloqueamos um novo\nPower-Up: a Tempestade\nde Relâmpagos!", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                        StartCoroutine(TypeText("Desbloqueamos um novo\nPower-Up: a Tempestade\nde Relâmpagos!", CurrentBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), CurrentBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                     }
                 }
                 else
@@ -431,7 +431,7 @@ public class Tutorials : MonoBehaviour
         // crystal balloon stay hidden.
         if (TheText == "From now on, levels will\nhave a Time Attack:\nand Challenge Mode:" || TheText == "Os próximos nûveis terùo\num Contra-Relógio:\ne um Modo Desafio:")
         {
-            SpriteRenderer[] allsprites = tempobject.GetComponentsInChildren<SpriteRenderer>();
+            SpriteRenderer[] allsprites = CurrentBallon.GetComponentsInChildren<SpriteRenderer>();
             foreach (SpriteRenderer sr in allsprites)
             {
                 sr.enabled = true;
@@ -447,7 +447,7 @@ public class Tutorials : MonoBehaviour
         {
             if (SceneManager.GetActiveScene().name == "Whack The Mole")
             {
-                tempobject.GetComponent<BoxCollider2D>().enabled = false;
+                CurrentBallon.GetComponent<BoxCollider2D>().enabled = false;
                 yield break;
             }
         }
@@ -483,7 +483,7 @@ public class Tutorials : MonoBehaviour
         {
             if (SceneManager.GetActiveScene().name == "Whack The Mole")
             {
-                tempobject.GetComponent<BoxCollider2D>().enabled = false;
+                CurrentBallon.GetComponent<BoxCollider2D>().enabled = false;
             }
         }
     }
@@ -617,23 +617,23 @@ public class Tutorials : MonoBehaviour
                 {
                     if (Tutorial == 0)
                     {
-                        // The gem and crystal balloon is kept in tempobject, so TypeText and the
+                        // The gem and crystal balloon is kept in CurrentBallon, so TypeText and the
                         // later steps can reveal its sprites and disable its collider.
-                        tempobject = Instantiate(GemAndCrystalTutorialBallon, new Vector3(-1.8f, 0.5f, -18f), Quaternion.identity);
+                        CurrentBallon = Instantiate(GemAndCrystalTutorialBallon, new Vector3(-1.8f, 0.5f, -18f), Quaternion.identity);
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            StartCoroutine(TypeText("From now on, levels will\nhave a Time Attack:\nand Challenge Mode:", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("From now on, levels will\nhave a Time Attack:\nand Challenge Mode:", CurrentBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), CurrentBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                         else
                         {
-                            StartCoroutine(TypeText("Os próximos nûveis terùo\num Contra-Relógio:\ne um Modo Desafio:", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("Os próximos nûveis terùo\num Contra-Relógio:\ne um Modo Desafio:", CurrentBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), CurrentBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                     }
                     else if (Tutorial == 1)
                     {
                         // Step 1 hides the second gem and crystal icons that the step 0 text
                         // revealed.
-                        SpriteRenderer[] allsprites = tempobject.GetComponentsInChildren<SpriteRenderer>();
+                        SpriteRenderer[] allsprites = CurrentBallon.GetComponentsInChildren<SpriteRenderer>();
                         foreach (SpriteRenderer sr in allsprites)
                         {
                             if (sr.gameObject.name == "Crystal2" || sr.gameObject.name == "Gem2")
@@ -643,16 +643,16 @@ public class Tutorials : MonoBehaviour
                         }
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            StartCoroutine(TypeText("You will need these\nshiny things to unlock\nfuture areas", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("You will need these\nshiny things to unlock\nfuture areas", CurrentBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), CurrentBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                         else
                         {
-                            StartCoroutine(TypeText("Você vai precisar dessas\ncoisas brilhantes para\ndesbloquear áreas futuras", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("Você vai precisar dessas\ncoisas brilhantes para\ndesbloquear áreas futuras", CurrentBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), CurrentBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                     }
                     else if (Tutorial == 2)
                     {
-                        tempobject.GetComponent<BoxCollider2D>().enabled = false;
+                        CurrentBallon.GetComponent<BoxCollider2D>().enabled = false;
                     }
                 }
                 else if (LevelManager.CurrentLevelPlaying == 12)
@@ -673,32 +673,32 @@ public class Tutorials : MonoBehaviour
                 {
                     if (Tutorial == 1)
                     {
-                        tempobject.transform.FindChild("ShinyTutorial1").gameObject.SetActive(true);
-                        tempobject.transform.FindChild("ShinyTutorial2").gameObject.SetActive(true);
+                        CurrentBallon.transform.FindChild("ShinyTutorial1").gameObject.SetActive(true);
+                        CurrentBallon.transform.FindChild("ShinyTutorial2").gameObject.SetActive(true);
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            StartCoroutine(TypeText("To use this one,\npress hammer AND\nnet buttons together", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("To use this one,\npress hammer AND\nnet buttons together", CurrentBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), CurrentBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                         else
                         {
-                            StartCoroutine(TypeText("Para usar este, pressione\no botùo martelo E o\nbotùo rede em conjunto", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("Para usar este, pressione\no botùo martelo E o\nbotùo rede em conjunto", CurrentBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), CurrentBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                     }
                     else if (Tutorial == 2)
                     {
-                        tempobject.transform.FindChild("ShinyTutorial1").gameObject.SetActive(false);
-                        tempobject.transform.FindChild("ShinyTutorial2").gameObject.SetActive(false);
-                        tempobject.transform.FindChild("ShinyTutorial3").gameObject.SetActive(true);
+                        CurrentBallon.transform.FindChild("ShinyTutorial1").gameObject.SetActive(false);
+                        CurrentBallon.transform.FindChild("ShinyTutorial2").gameObject.SetActive(false);
+                        CurrentBallon.transform.FindChild("ShinyTutorial3").gameObject.SetActive(true);
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            StartCoroutine(TypeText("This is consumable,\nthe more you held down\nthe more you use it", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("This is consumable,\nthe more you held down\nthe more you use it", CurrentBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), CurrentBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                         else
                         {
-                            StartCoroutine(TypeText("Isto é consumûvel\nquantos mais pressionar\nmais você usa-o", tempobject.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), tempobject.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("Isto é consumûvel\nquantos mais pressionar\nmais você usa-o", CurrentBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), CurrentBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                         TutorialWithMob = false;
-                        tempobject.GetComponent<BoxCollider2D>().enabled = true;
+                        CurrentBallon.GetComponent<BoxCollider2D>().enabled = true;
                     }
                     else if (Tutorial >= 3)
                     {
