@@ -40,8 +40,8 @@ public class MiniContagem : MonoBehaviour {
 		// with the countdown.
 		if(name == "TimeAttackContagem(Clone)"){
 			//parenting
-		GameObject y = Instantiate(TimeAttack, new Vector3(0,0,-10), Quaternion.identity);
-		y.transform.parent = this.transform;
+		GameObject TimeDisplay = Instantiate(TimeAttack, new Vector3(0,0,-10), Quaternion.identity);
+		TimeDisplay.transform.parent = this.transform;
 		}
 
 		TempoApareceGO = true;
@@ -70,16 +70,16 @@ public class MiniContagem : MonoBehaviour {
 		SomContagem(3);
 	}
 
-	void SomContagem(int aux){
+	void SomContagem(int fase){
 		// The sound plays only when SoundOn equals 1.
 		if(HUDManager.SoundOn == 1){
-			if(aux == 3){
+			if(fase == 3){
 				GetComponent<AudioSource>().PlayOneShot(Som3);
-			}else if(aux == 2){
+			}else if(fase == 2){
 				GetComponent<AudioSource>().PlayOneShot(Som2);
-			}else if(aux == 1){
+			}else if(fase == 1){
 				GetComponent<AudioSource>().PlayOneShot(Som1);
-			}else if(aux == 0){
+			}else if(fase == 0){
 				GetComponent<AudioSource>().PlayOneShot(SomGo);
 			}
 		}
