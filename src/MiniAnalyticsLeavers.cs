@@ -9,7 +9,7 @@ using UnityEngine.SceneManagement;
 /// </summary>
 public class MiniAnalyticsLeavers : MonoBehaviour {
 
-	private static bool cenasda = false;
+	private static bool PausedDuringHammerRecover = false;
 
 	/// <summary>
 	/// Fires only when the app goes to the background, not when it returns.
@@ -18,8 +18,8 @@ public class MiniAnalyticsLeavers : MonoBehaviour {
 
 		if(pauseStatus == true){
 			if(PlayerPrefs.GetFloat("HammerRecover", 0)>0) {
-				if(cenasda == false){
-					cenasda = true;
+				if(PausedDuringHammerRecover == false){
+					PausedDuringHammerRecover = true;
 				}
 			}
 
