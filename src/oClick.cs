@@ -585,11 +585,11 @@ public class oClick : MonoBehaviour
                             delet.enabled = false;
 
                             Transform[] imags = hit.collider.gameObject.GetComponentsInChildren<Transform>();
-                            foreach (Transform pedr in imags)
+                            foreach (Transform child in imags)
                             {
-                                if (pedr.gameObject.name == "Image" || pedr.gameObject.name == "Text" || pedr.gameObject.name == "Text2" || pedr.gameObject.name == "MShadow")
+                                if (child.gameObject.name == "Image" || child.gameObject.name == "Text" || child.gameObject.name == "Text2" || child.gameObject.name == "MShadow")
                                 {
-                                    pedr.gameObject.SetActive(false);
+                                    child.gameObject.SetActive(false);
                                 }
                             }
 
