@@ -393,7 +393,7 @@ public class GameEngine : MonoBehaviour {
             GameObject PostShock = Resources.Load <GameObject>("Other Stuff/Post Shock");
             // The instance is not kept here. Boss2SHOCKED later finds its "Post Shock1/2/3"
             // children by name.
-            GameObject PostShock1 = Instantiate<GameObject>(PostShock);
+            Instantiate<GameObject>(PostShock);
 
             // Starting milestone. The first check in Update requires both LaughCount 0 and this
             // exact value.
@@ -2878,7 +2878,7 @@ public class GameEngine : MonoBehaviour {
         if (boss1fire == 1)
         {
             GameObject FirePrefab = Resources.Load<GameObject>("Other Stuff/Fire Effect 1");
-            GameObject fire2 = Instantiate<GameObject>(FirePrefab);
+            Instantiate<GameObject>(FirePrefab);
 
             TheBoss.GetComponent<AudioSource>().PlayOneShot(FireSound);
             Invoke("MoreFireSound", 0.5f);
@@ -2891,7 +2891,7 @@ public class GameEngine : MonoBehaviour {
         else if (boss1fire == 2)
         {
             GameObject FirePrefab = Resources.Load<GameObject>("Other Stuff/Fire Effect 2");
-            GameObject fire3 = Instantiate<GameObject>(FirePrefab);
+            Instantiate<GameObject>(FirePrefab);
 
             TheBoss.GetComponent<AudioSource>().PlayOneShot(FireSound);
             Invoke("MoreFireSound", 0.5f);
@@ -2909,7 +2909,7 @@ public class GameEngine : MonoBehaviour {
         else if (boss1fire == 3)
         {
             GameObject FirePrefab = Resources.Load<GameObject>("Other Stuff/Fire Effect 3");
-            GameObject fire4 = Instantiate<GameObject>(FirePrefab);
+            Instantiate<GameObject>(FirePrefab);
 
             TheBoss.GetComponent<AudioSource>().PlayOneShot(FireSound);
             Invoke("MoreFireSound", 0.5f);

@@ -581,8 +581,7 @@ public class oClick : MonoBehaviour
                             // Under FastRead 0 or 1, the hammer-exhaustion panel is hidden rather
                             // than destroyed. Its collider and visual children are disabled, but
                             // the object stays.
-                            BoxCollider2D delet = hit.collider.GetComponent<BoxCollider2D>();
-                            delet.enabled = false;
+                            hit.collider.GetComponent<BoxCollider2D>().enabled = false;
 
                             Transform[] imags = hit.collider.gameObject.GetComponentsInChildren<Transform>();
                             foreach (Transform child in imags)

@@ -10,7 +10,7 @@ namespace Tests
 	public class BazarTests
 	{
 		// Saved progress starts in the Level Menu, whose Bazar button pushes "Level Menu" on the
-		// history and has MiniFakeLoading load "Bazar" (oClick.cs:2177-2184). That scene is built
+		// history and has MiniFakeLoading load "Bazar". That scene is built
 		// elsewhere, so the tests take those two steps themselves.
 		static Play Bazar(params (string, object)[] prefs)
 		{
