@@ -136,9 +136,9 @@ public class Animacao : MonoBehaviour
 
 							} else {
 
-								// Assumes 18 holes. Each occupied hole (code not 0) is subtracted,
-								// so the result is the count of empty holes.
-								int NumberHolesEmpty = 18;
+								// Starts at the hole count. Each occupied hole (code not 0) is
+								// subtracted, so the result is the count of empty holes.
+								int NumberHolesEmpty = GameEngine.Buracos.Length;
 
 								for (int i = 0; i <= GameEngine.Buracos.Length - 1; i++) { //SE TODOS ESTIVEREM FECHADOS MANTÉM-SE
 

@@ -1724,9 +1724,9 @@ public class GameEngine : MonoBehaviour {
     /// </summary>
     public void CriaMoleOrBanana()
     {
-        // Starts at 18 and subtracts every non-zero hole. Unused (-10) and marker (-2, -3, -4)
-        // holes count as taken.
-        int NotOccupied = 18; //the value is the max amount of buracos
+        // Starts at the hole count and subtracts every non-zero hole. Unused (-10) and marker (-2,
+        // -3, -4) holes count as taken.
+        int NotOccupied = Buracos.Length; //the value is the max amount of buracos
         for (int i = 0; i <= Buracos.Length - 1; i++)
         {
             if (Buracos[i] != 0)
@@ -2749,7 +2749,7 @@ public class GameEngine : MonoBehaviour {
     /// </summary>
     public void SpawnSmallRock()
     {
-        int NotOccupied = 18; //the value is the max amount of buracos
+        int NotOccupied = Buracos.Length; //the value is the max amount of buracos
         for (int i = 0; i <= Buracos.Length - 1; i++)
         {
             if (Buracos[i] != 0)

@@ -89,9 +89,10 @@ public class MiniBoss2 : MonoBehaviour {
 								  		TopWindow - 1.8f * Mathf.Floor(c/5),
 									 	5);
 
-		// Index 18 is redirected to 17, but the position above still uses 18.
-		if(c == 18) {
-			c = 17;
+		// An index past the last hole is redirected to the last one, but the position above still
+		// uses it.
+		if(c == GameEngine.Buracos.Length) {
+			c = GameEngine.Buracos.Length - 1;
 		}
 		
 		TheTarget_i = c;
