@@ -727,7 +727,7 @@ public class HUDManager : MonoBehaviour
 				// Only the minutes and seconds parts of the gap are subtracted. This branch runs
 				// only while the total gap is below TimeToRecover. Example: a gap of 10:30 with
 				// 1800 s left leaves 1170 s, shown as 19:30.
-				TimeToRecover -= (float)(diference.Minutes * 60 + diference.Seconds);                       //Calculates time left for first hammer from last openning and now
+				TimeToRecover -= diference.Minutes * 60 + diference.Seconds;                       //Calculates time left for first hammer from last openning and now
 				// Both labels show the same mm:ss text, e.g. 1170 s gives "19:30".
 				ExhaustionTimerText.text = Mathf.Floor((int)(TimeToRecover / 60)).ToString("00") + ":" + Mathf.Floor((int)(TimeToRecover % 60)).ToString("00");   //Timer for remaining time for first full hammer (but shows only if less than 30 min)
 				ExhaustionTimerText2.text = Mathf.Floor((int)(TimeToRecover / 60)).ToString("00") + ":" + Mathf.Floor((int)(TimeToRecover % 60)).ToString("00");

@@ -654,7 +654,7 @@ public class MenuGrande : MonoBehaviour {
                     // so it plays once.
                     GameObject.Find("HUDManager").GetComponent<AudioSource>().clip = GemAndCrystalWon;
                     GameObject.Find("HUDManager").GetComponent<AudioSource>().Play();
-                    GameObject.Find("HUDManager").GetComponent<AudioSource>().loop = false; ;
+                    GameObject.Find("HUDManager").GetComponent<AudioSource>().loop = false;
 
                     // Only the animation for the challenge just won is shown.
                     if (LevelManager.InGemorCrystalMode == 1)

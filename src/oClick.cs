@@ -235,8 +235,7 @@ public class oClick : MonoBehaviour
             if (MiniFakeLoading.GOTONEXTSCENE == 2)
             {
                 FakeLoading.SetActive(true);
-                // The extra semicolon is an empty statement and has no effect.
-                FakeLoading.transform.position = new Vector3(3.4f, -0.5f, -18); ;
+                FakeLoading.transform.position = new Vector3(3.4f, -0.5f, -18);
 
                 TheHUDManager.GetComponent<AudioSource>().clip = Resources.Load("BgBlackSmith") as AudioClip;
                 TheHUDManager.GetComponent<AudioSource>().Play();
@@ -246,7 +245,7 @@ public class oClick : MonoBehaviour
             else if (MiniFakeLoading.GOTONEXTSCENE == 3)
             {
                 FakeLoading.SetActive(true);
-                FakeLoading.transform.position = new Vector3(-1.8f, -0.5f, -18); ;
+                FakeLoading.transform.position = new Vector3(-1.8f, -0.5f, -18);
                 // Only the salesman entry plays the loading sound here. The blacksmith entry
                 // starts the blacksmith music instead.
                 FakeLoading.GetComponent<AudioSource>().Play();
@@ -1007,9 +1006,8 @@ public class oClick : MonoBehaviour
                                 }
                                 else
                                 {
-                                    // CurrentLevelPlaying is compared with 0.5f. Both sides are
-                                    // promoted to float for the comparison, so the condition holds
-                                    // only when the level value equals 0.5.
+                                    // CurrentLevelPlaying is a float, so the condition holds only
+                                    // when the level value equals 0.5.
                                     if (LevelManager.CurrentLevelPlaying == 0.5f && !GameEngine.HammerInHand) //minus bananas
                                     {
                                         TheTutorials.MinusBananas();
@@ -1112,7 +1110,7 @@ public class oClick : MonoBehaviour
 
                                 // Each tap takes 10 off the recovery time, whether or not a banana
                                 // was charged this time.
-                                TheHUDManager.TimeToRecover = TheHUDManager.TimeToRecover - (10 + 0);
+                                TheHUDManager.TimeToRecover = TheHUDManager.TimeToRecover - 10;
 
                                 // Jumps the blacksmith hand animation to 25 seconds into its clip,
                                 // which restarts the visual hammer strike.
@@ -1883,7 +1881,7 @@ public class oClick : MonoBehaviour
                     GetComponent<AudioSource>().Play();
                     // Tile objects are named with their level number. A non-numeric name would
                     // make int.Parse throw.
-                    LevelManager.CurrentLevelPlaying = int.Parse((BotaoCarregado).name);
+                    LevelManager.CurrentLevelPlaying = int.Parse(BotaoCarregado.name);
                     Instantiate(TheHUDManager.OverMenu);
                     InOverMenu = true;
                     ClickProblem = true;
