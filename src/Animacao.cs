@@ -95,14 +95,14 @@ public class Animacao : MonoBehaviour
 				if (LevelManager.InGemorCrystalMode == 2) {
 					// MoveTowards steps a fixed 0.01 units per frame, so the pan speed depends on
 					// frame rate, not on Time.timeScale.
-					Camera.main.transform.position = Vector3.MoveTowards (Camera.main.transform.transform.position, new Vector3 (0f, -2f, -20), 0.01f);
+					Camera.main.transform.position = Vector3.MoveTowards (Camera.main.transform.position, new Vector3 (0f, -2f, -20), 0.01f);
                     Camera.main.orthographicSize -= Time.deltaTime * 7;
 				}
 			}
 
 			if (LevelManager.CurrentLevelPlaying == 6 || LevelManager.CurrentLevelPlaying == 23) {
 				if (LevelManager.InGemorCrystalMode == 2) {
-					Camera.main.transform.position = Vector3.MoveTowards (Camera.main.transform.transform.position, new Vector3 (transform.position.x, transform.position.y, -20), 0.03f);
+					Camera.main.transform.position = Vector3.MoveTowards (Camera.main.transform.position, new Vector3 (transform.position.x, transform.position.y, -20), 0.03f);
 					Camera.main.orthographicSize -= Time.deltaTime * 10;
 				}
 			}
