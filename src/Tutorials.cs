@@ -58,14 +58,14 @@ public class Tutorials : MonoBehaviour
         {
             if (HammerExTutorial == true)
             {
-                GameObject TheBoxCollider = Instantiate(HammerExTutorialBallon, new Vector3(1.8f, 0.5f, -18f), Quaternion.identity);
+                GameObject TheBallon = Instantiate(HammerExTutorialBallon, new Vector3(1.8f, 0.5f, -18f), Quaternion.identity);
                 if (PlayerPrefs.GetString("Language", "English") == "English")
                 {
-                    StartCoroutine(TypeText("Hammer Down!\nGo help The Blacksmith!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("Hammer Down!\nGo help The Blacksmith!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
                 else
                 {
-                    StartCoroutine(TypeText("Martelo danificado!\nVá ajudar o Ferreiro!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("Martelo danificado!\nVá ajudar o Ferreiro!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
                 // Recording that this balloon exists lets HammerExhaustionTutorial destroy it by
                 // name before it spawns a new one.
@@ -222,31 +222,31 @@ public class Tutorials : MonoBehaviour
             else if (LevelManager.CurrentLevelPlaying == 0)
             {
                 TutorialFinished = false;
-                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
-                TheBoxCollider.GetComponent<AudioSource>().clip = Resources.Load("MinionTalkAngryNONOISE") as AudioClip;
-                TheBoxCollider.GetComponent<AudioSource>().Play();
+                GameObject TheBallon = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
+                TheBallon.GetComponent<AudioSource>().clip = Resources.Load("MinionTalkAngryNONOISE") as AudioClip;
+                TheBallon.GetComponent<AudioSource>().Play();
                 if (PlayerPrefs.GetString("Language", "English") == "English")
                 {
-                    StartCoroutine(TypeText("Wait, why did you bring\na hammer on fire?!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("Wait, why did you bring\na hammer on fire?!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
                 else
                 {
-                    StartCoroutine(TypeText("Por que você\ntrouxe um martelo\nem chamas?!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("Por que você\ntrouxe um martelo\nem chamas?!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
             }
             else if (LevelManager.CurrentLevelPlaying == 0.5f)
             {
                 TutorialFinished = false;
-                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
-                TheBoxCollider.GetComponent<AudioSource>().clip = Resources.Load("MinionTalkHalfAngryNONOISE") as AudioClip;
-                TheBoxCollider.GetComponent<AudioSource>().Play();
+                GameObject TheBallon = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
+                TheBallon.GetComponent<AudioSource>().clip = Resources.Load("MinionTalkHalfAngryNONOISE") as AudioClip;
+                TheBallon.GetComponent<AudioSource>().Play();
                 if (PlayerPrefs.GetString("Language", "English") == "English")
                 {
-                    StartCoroutine(TypeText("Now The Moles are\nMAD!!!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("Now The Moles are\nMAD!!!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
                 else
                 {
-                    StartCoroutine(TypeText("Agora as Toupeiras estùo\nFURIOSAS!!!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("Agora as Toupeiras estùo\nFURIOSAS!!!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
             }
             else if (LevelManager.CurrentLevelPlaying == 1)
@@ -258,28 +258,28 @@ public class Tutorials : MonoBehaviour
                     PlayerPrefs.SetInt("CurrentLevelToPass", 1);
                 }
                 TutorialFinished = false;
-                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
+                GameObject TheBallon = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                 if (PlayerPrefs.GetString("Language", "English") == "English")
                 {
-                    StartCoroutine(TypeText("The Moles have arrived!\nQuick, hit them!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("The Moles have arrived!\nQuick, hit them!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
                 else
                 {
-                    StartCoroutine(TypeText("As Toupeiras chegaram!\nRápido, acerta-lhes!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("As Toupeiras chegaram!\nRápido, acerta-lhes!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
             }
             else if (LevelManager.CurrentLevelPlaying == 9 && LevelManager.InGemorCrystalMode == 0)
             {
                 TutorialWithMob = true;
                 TutorialFinished = false;
-                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
+                GameObject TheBallon = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                 if (PlayerPrefs.GetString("Language", "English") == "English")
                 {
-                    StartCoroutine(TypeText("That Big Mole is Strong,\nHit Him Twice!!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("That Big Mole is Strong,\nHit Him Twice!!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
                 else
                 {
-                    StartCoroutine(TypeText("A toupeira grande é forte,\nacerta-lhe duas vezes!!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("A toupeira grande é forte,\nacerta-lhe duas vezes!!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
             }
             else if (LevelManager.CurrentLevelPlaying == 12 && LevelManager.InGemorCrystalMode == 0)
@@ -305,14 +305,14 @@ public class Tutorials : MonoBehaviour
                     PlayerPrefs.SetInt("ToolsDiscovered", 1);
                     TutorialWithMob = true;
                     TutorialFinished = false;
-                    GameObject TheBoxCollider = Instantiate(ToolTutorialBallon, new Vector3(1.8f, 0.5f, -14f), Quaternion.identity);
+                    GameObject TheBallon = Instantiate(ToolTutorialBallon, new Vector3(1.8f, 0.5f, -14f), Quaternion.identity);
                     if (PlayerPrefs.GetString("Language", "English") == "English")
                     {
-                        StartCoroutine(TypeText("Use This Power-Up\nto help you out!!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                        StartCoroutine(TypeText("Use This Power-Up\nto help you out!!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                     }
                     else
                     {
-                        StartCoroutine(TypeText("Use este Power-Up\npara ajudá-lo!!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                        StartCoroutine(TypeText("Use este Power-Up\npara ajudá-lo!!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                     }
                 }
                 else
@@ -343,14 +343,14 @@ public class Tutorials : MonoBehaviour
             else if (LevelManager.CurrentLevelPlaying == 20 && LevelManager.InGemorCrystalMode == 0)
             {
                 TutorialFinished = false;
-                GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
+                GameObject TheBallon = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                 if (PlayerPrefs.GetString("Language", "English") == "English")
                 {
-                    StartCoroutine(TypeText("This banana will give you\nthe power of thunder!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("This banana will give you\nthe power of thunder!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
                 else
                 {
-                    StartCoroutine(TypeText("Esta banana lhe dará\no poder do relâmpago!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                    StartCoroutine(TypeText("Esta banana lhe dará\no poder do relâmpago!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                 }
             }
             else if (LevelManager.CurrentLevelPlaying == 25 && LevelManager.InGemorCrystalMode == 0)
@@ -509,15 +509,15 @@ public class Tutorials : MonoBehaviour
                 {
                     if (Tutorial == 1)
                     {
-                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
-                        TheBoxCollider.transform.FindChild("GameObject").FindChild("Minion Shadow").GetComponent<Animation>()["TutorialMinion"].time = 0.15f;
+                        GameObject TheBallon = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
+                        TheBallon.transform.FindChild("GameObject").FindChild("Minion Shadow").GetComponent<Animation>()["TutorialMinion"].time = 0.15f;
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            StartCoroutine(TypeText("Just hit the ground\nto Freeze it up!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("Just hit the ground\nto Freeze it up!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                         else
                         {
-                            StartCoroutine(TypeText("Bata no chùo\npara apagar o fogo!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("Bata no chùo\npara apagar o fogo!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                     }
                     else if (Tutorial == 2)
@@ -529,14 +529,14 @@ public class Tutorials : MonoBehaviour
                     }
                     else if (Tutorial == 2.5f)
                     {
-                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
+                        GameObject TheBallon = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            StartCoroutine(TypeText("Hit the ground, or you\nwill get your pants burned!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("Hit the ground, or you\nwill get your pants burned!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                         else
                         {
-                            StartCoroutine(TypeText("Bata no chùo, ou você vai\nficar com suas calças\nqueimadas!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("Bata no chùo, ou você vai\nficar com suas calças\nqueimadas!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                     }
                     else if (Tutorial == 3)
@@ -548,16 +548,16 @@ public class Tutorials : MonoBehaviour
                     }
                     else if (Tutorial == 4)
                     {
-                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
-                        TheBoxCollider.GetComponent<AudioSource>().clip = Resources.Load("MinionTalkAngryNONOISE") as AudioClip;
-                        TheBoxCollider.GetComponent<AudioSource>().Play();
+                        GameObject TheBallon = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
+                        TheBallon.GetComponent<AudioSource>().clip = Resources.Load("MinionTalkAngryNONOISE") as AudioClip;
+                        TheBallon.GetComponent<AudioSource>().Play();
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            StartCoroutine(TypeText("OMG!!\nWe Killed our Boss!!!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("OMG!!\nWe Killed our Boss!!!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                         else
                         {
-                            StartCoroutine(TypeText("OMG!! Nós\nmatamos o nosso Chefe!!!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("OMG!! Nós\nmatamos o nosso Chefe!!!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                     }
                     else if (Tutorial == 5)
@@ -572,15 +572,15 @@ public class Tutorials : MonoBehaviour
                 {
                     if (Tutorial == 1)
                     {
-                        GameObject TheBoxCollider = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
-                        TheBoxCollider.transform.FindChild("GameObject").FindChild("Minion Shadow").GetComponent<Animation>()["TutorialMinion"].time = 0.15f;
+                        GameObject TheBallon = Instantiate(LeftTutorialBallon, new Vector3(-1.8f, 0.5f, -14f), Quaternion.identity);
+                        TheBallon.transform.FindChild("GameObject").FindChild("Minion Shadow").GetComponent<Animation>()["TutorialMinion"].time = 0.15f;
                         if (PlayerPrefs.GetString("Language", "English") == "English")
                         {
-                            StartCoroutine(TypeText("Quick! Catch the bananas\nbefore they do!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("Quick! Catch the bananas\nbefore they do!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                         else
                         {
-                            StartCoroutine(TypeText("Rápido! Pegue as bananas\nantes que elas o façam!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+                            StartCoroutine(TypeText("Rápido! Pegue as bananas\nantes que elas o façam!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
                         }
                     }
                     else if (Tutorial == 2)
@@ -754,14 +754,14 @@ public class Tutorials : MonoBehaviour
         {
             Destroy(GameObject.Find("TutorialHammerEx(Clone)"));
         }
-        GameObject TheBoxCollider = Instantiate(HammerExTutorialBallon);
+        GameObject TheBallon = Instantiate(HammerExTutorialBallon);
         if (PlayerPrefs.GetString("Language", "English") == "English")
         {
-            StartCoroutine(TypeText("Hammer Down!\nGo help The Blacksmith!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+            StartCoroutine(TypeText("Hammer Down!\nGo help The Blacksmith!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
         }
         else
         {
-            StartCoroutine(TypeText("Martelo danificado!\nVá ajudar o Ferreiro!", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+            StartCoroutine(TypeText("Martelo danificado!\nVá ajudar o Ferreiro!", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
         }
 
         AlreadyDidHammerDownTutorial = true;
@@ -795,14 +795,14 @@ public class Tutorials : MonoBehaviour
     /// </summary>
     public void VideoRewardCheckInternetConnectionWarning()
     {
-        GameObject TheBoxCollider = Instantiate(RightTutorialBallon, new Vector3(-2f, 2f, -18f), Quaternion.identity);
+        GameObject TheBallon = Instantiate(RightTutorialBallon, new Vector3(-2f, 2f, -18f), Quaternion.identity);
         if (PlayerPrefs.GetString("Language", "English") == "English")
         {
-            StartCoroutine(TypeText("Please Check\nInternet Connection", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+            StartCoroutine(TypeText("Please Check\nInternet Connection", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
         }
         else
         {
-            StartCoroutine(TypeText("Você tem internet?", TheBoxCollider.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBoxCollider.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
+            StartCoroutine(TypeText("Você tem internet?", TheBallon.transform.FindChild("Text").GetComponentInChildren<TextMesh>(), TheBallon.transform.FindChild("Text2").GetComponentInChildren<TextMesh>()));
         }
     }
     #endregion
